@@ -34,6 +34,59 @@ namespace ExcelMailer
                BaseCode.ExcelMailerApp.ActiveWindow.DisplayZeros = pressed;
           }
 
+          public void ButtonsClick(IRibbonControl Contrl)
+          {
+               string a = Contrl.Id;
+               if (Operators.CompareString(a, "Button1", false) == 0)
+               {
+                    new ENewFaForm().Show();
+               }
+               else if (Operators.CompareString(a, "Button2", false) == 0)
+               {
+                    new EManager().Show();
+               }
+               else if (Operators.CompareString(a, "Button4", false) == 0)
+               {
+                    if (IsThereHasWorkbook())
+                    {
+                         new PDataMerge().Show();
+                    }
+               }
+               else if (Operators.CompareString(a, "Button5", false) == 0)
+               {
+                    new PConvertFormat().Show();
+               }
+               else if (Operators.CompareString(a, "Button6", false) == 0)
+               {
+                    if (IsThereHasWorkbook())
+                    {
+                         new TSplitWindows().Show();
+                    }
+               }
+               else if (Operators.CompareString(a, "Button7", false) == 0)
+               {
+                    if (IsThereHasWorkbook())
+                    {
+                         new PAddPassword().Show();
+                    }
+               }
+               else if (Operators.CompareString(a, "SplitButton2btn", false) == 0 || Operators.CompareString(a, "Button8", false) == 0)
+               {
+                    if (IsThereHasWorkbook())
+                    {
+                         CreatSheetIndex(Operators.CompareString(a, "Button8", false) == 0);
+                    }
+               }
+               else if (Operators.CompareString(a, "Button9", false) == 0)
+               {
+                    new EsetForm().Show();
+               }
+               else if (Operators.CompareString(a, "Button10", false) == 0)
+               {
+                    new ERegForm().Show();
+               }
+          }
+
           public bool GetBoxPressed(IRibbonControl Contrl)
           {
                string a = Contrl.Id;

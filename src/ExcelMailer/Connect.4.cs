@@ -16,18 +16,18 @@ namespace ExcelMailer
     {
         private void ExcelApp_SheetBeforeDoubleClick(object Sh, Microsoft.Office.Interop.Excel.Range Target, ref bool Cancel)
         {
-            if (this.BaseCode.Fwk == null)
+            if (BaseCode.Fwk == null)
             {
                 return;
             }
             OpenFileDialog dialog;
-            if (Sh != this.BaseCode.Fwk.Sheets["邮件发送列表"])
+            if (Sh != BaseCode.Fwk.Sheets["邮件发送列表"])
             {
                 return;
             }
             else
             {
-                this.BaseCode.ExcelMailerApp.ScreenUpdating = false;
+                BaseCode.ExcelMailerApp.ScreenUpdating = false;
             }
             Dictionary<string, int> dictionary;
             dynamic sheet = Sh;
@@ -36,7 +36,7 @@ namespace ExcelMailer
             long lastRow = Math.Max(Conversions.ToLong(lastRowA), Conversions.ToLong(lastRowB));
             if (lastRow <= 2)
             {
-                this.BaseCode.ExcelMailerApp.ScreenUpdating = true;
+                BaseCode.ExcelMailerApp.ScreenUpdating = true;
             }
             else
             {
@@ -211,7 +211,7 @@ namespace ExcelMailer
                 }
                 dynamic rows = sheet.Rows["3:" + Conversions.ToString(lastRow)];
                 rows.WrapText = false;
-                this.BaseCode.ExcelMailerApp.ScreenUpdating = true;
+                BaseCode.ExcelMailerApp.ScreenUpdating = true;
             }
         }
     }

@@ -1618,7 +1618,7 @@ namespace ExcelMailer
                 // the caller gave them.
                 MsgBody = MsgBody.Replace("#机器码#", computerCode).Replace("#付款方式#", channel).Replace("#Email#", email).Replace("#账户#", account);
                 
-                string smtpHost = "smtp.regdesk.example";
+                string smtpHost = System.Configuration.ConfigurationManager.AppSettings["RegSmtpHost"] ?? "smtp.regdesk.example";
                 // The port is held as a double and rounded to Int64 for MailSend. For example, 25
                 // stays 25.
                 double smtpPort = 25;

@@ -10,7 +10,8 @@ namespace ExcelMailer {
     /// </summary>
     [Microsoft.VisualBasic.CompilerServices.StandardModule]
     internal sealed class MysqlDB {
-        public static MySqlConnection conn = new MySqlConnection("server=mysql-host.example; user id=YOUR_USER_ID; password=YOUR_PASSWORD; database=YOUR_DATABASE; pooling=false");
+        // The program's appSettings may name the registration database; the literal is the default.
+        public static MySqlConnection conn = new MySqlConnection(System.Configuration.ConfigurationManager.AppSettings["MysqlDB"] ?? "server=mysql-host.example; user id=YOUR_USER_ID; password=YOUR_PASSWORD; database=YOUR_DATABASE; pooling=false");
 
         public struct RegData {
             public string computerInfo;

@@ -63,4 +63,39 @@ namespace Microsoft.Office.Core {
         [DispId(4)]
         void ActivateTab([In, MarshalAs(UnmanagedType.BStr)] string ControlID);
     }
+
+    /// <summary>
+    /// The host's command bars; OnStartupComplete reaches one control as CommandBars[i].Controls[j].
+    /// </summary>
+    [Guid("000C0302-0000-0000-C000-000000000046")]
+    [TypeIdentifier()]
+    [ComImport()]
+    public interface CommandBars {
+        
+        CommandBar this[[In] object Index] { get; }
+    }
+
+    [Guid("000C0304-0000-0000-C000-000000000046")]
+    [TypeIdentifier()]
+    [ComImport()]
+    public interface CommandBar {
+        
+        CommandBarControls Controls { get; }
+    }
+
+    [Guid("000C0306-0000-0000-C000-000000000046")]
+    [TypeIdentifier()]
+    [ComImport()]
+    public interface CommandBarControls {
+        
+        CommandBarControl this[[In] object Index] { get; }
+    }
+
+    [Guid("000C0308-0000-0000-C000-000000000046")]
+    [TypeIdentifier()]
+    [ComImport()]
+    public interface CommandBarControl {
+        
+        bool Enabled { get; set; }
+    }
 }
