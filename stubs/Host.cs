@@ -65,7 +65,7 @@ namespace ExcelStandIn
                 Ribbon.TabPages.Add(page);
             }
             RefreshRibbon();
-            if (ui.Root.Attribute("onLoad") != null) Call((string)ui.Root.Attribute("onLoad"), new RibbonUI(this));
+            if (ui.Root.Attribute("onLoad") != null) Call((string)ui.Root.Attribute("onLoad"), new object[] { new RibbonUI(this) });
             ((IDTExtensibility2)AddIn).OnStartupComplete(ref Custom);
             ShowSheet();
             Refresher.Start();
@@ -74,6 +74,8 @@ namespace ExcelStandIn
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             Refresher.Stop();
+            // Excel closes its workbooks on the way out, each with its WorkbookBeforeClose.
+            foreach (Workbook book in App.Books.ToList()) book.Close();
             ((IDTExtensibility2)AddIn).OnBeginShutdown(ref Custom);
             ((IDTExtensibility2)AddIn).OnDisconnection(ext_DisconnectMode.ext_dm_HostShutdown, ref Custom);
             base.OnFormClosed(e);
@@ -95,9 +97,10 @@ namespace ExcelStandIn
         public string ActiveTab => Ribbon.SelectedTab?.Name;
 
         /// <summary>
-        /// Calls the add-in's callback by name; an exception is shown, not thrown.
+        /// Calls the add-in's callback by name. An exception is shown, not thrown: in a message box
+        /// from an action, on the status bar from a get-callback, whose control then keeps its default.
         /// </summary>
-        object Call(string callback, params object[] args)
+        object Call(string callback, object[] args, bool getter = false)
         {
             try
             {
@@ -105,12 +108,9 @@ namespace ExcelStandIn
             }
             catch (TargetInvocationException ex)
             {
-                MessageBox.Show(ex.InnerException.Message, callback);
+                if (getter) Status.Items[0].Text = callback + ": " + ex.InnerException.Message;
+                else MessageBox.Show(ex.InnerException.Message, callback);
                 return null;
-            }
-            finally
-            {
-                if (callback != "GetImages") App.Changed = true;
             }
         }
 
@@ -128,7 +128,7 @@ namespace ExcelStandIn
                 case "splitButton":
                     ToolStripSplitButton split = new ToolStripSplitButton();
                     XElement button = e.Elements().First(x => x.Name.LocalName == "button");
-                    split.ButtonClick += (s, a) => Call((string)button.Attribute("onAction"), new RibbonControl { Id = (string)button.Attribute("id") });
+                    split.ButtonClick += (s, a) => Call((string)button.Attribute("onAction"), new object[] { new RibbonControl { Id = (string)button.Attribute("id") } });
                     foreach (XElement child in e.Elements().Where(x => x.Name.LocalName == "menu").SelectMany(x => x.Elements())) split.DropDownItems.Add(Draw(child, true));
                     RibbonItems[(string)button.Attribute("id")] = split;
                     split.Tag = button;
@@ -145,7 +145,7 @@ namespace ExcelStandIn
                     break;
                 default:
                     item = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton();
-                    item.Click += (s, a) => Call((string)e.Attribute("onAction"), new RibbonControl { Id = id });
+                    item.Click += (s, a) => Call((string)e.Attribute("onAction"), new object[] { new RibbonControl { Id = id } });
                     break;
             }
             item.Tag = e;
@@ -162,12 +162,12 @@ namespace ExcelStandIn
             {
                 XElement e = (XElement)item.Tag;
                 RibbonControl control = new RibbonControl { Id = (string)e.Attribute("id") };
-                Func<string, object> get = name => e.Attribute(name) == null ? null : Call((string)e.Attribute(name), control);
+                Func<string, object> get = name => e.Attribute(name) == null ? null : Call((string)e.Attribute(name), new object[] { control }, true);
                 item.Text = (string)(get("getLabel") ?? (string)e.Attribute("label") ?? "");
                 item.Image = get("getImage") as Image;
                 item.Enabled = (bool)(get("getEnabled") ?? true);
                 item.Visible = (bool)(get("getVisible") ?? true);
-                if (item is ToolStripButton b && e.Attribute("getPressed") != null) b.Checked = (bool)get("getPressed");
+                if (item is ToolStripButton b && e.Attribute("getPressed") != null) b.Checked = (bool)(get("getPressed") ?? false);
             }
         }
 

@@ -136,10 +136,10 @@ namespace ExcelStandIn
             foreach (IXLWorksheet ws in Data.Worksheets) ws.TabActive = ws.TabSelected = ws == ActiveSheet.Ws && ws.Visibility == XLWorksheetVisibility.Visible;
             Data.CustomProperties.Delete("StandInPassword");
             if (!string.IsNullOrEmpty(Password)) Data.CustomProperties.Add("StandInPassword", Password);
-            using (FileStream stream = new FileStream(file, FileMode.Create))
-            {
-                Data.SaveAs(stream);
-            }
+            // ClosedXML reads the stream it last saved to when it saves again, so it stays open.
+            MemoryStream stream = new MemoryStream();
+            Data.SaveAs(stream);
+            File.WriteAllBytes(file, stream.ToArray());
         }
 
         bool BeforeSave()
