@@ -47,7 +47,8 @@ namespace ExcelMailer.Tests
         public string Schemes => DataDir + "邮件方案\\";
 
         /// <summary>
-        /// Queues what the user answers next: a DialogResult for a message box, a path for a file dialog.
+        /// Queues what the user answers next: a DialogResult for a message box, a path for a file or
+        /// folder dialog.
         /// A message box with nothing queued is answered OK.
         /// </summary>
         public void Answer(params object[] answers)
@@ -66,11 +67,19 @@ namespace ExcelMailer.Tests
                     Messages.Add((string)Field(form, "msgbox_text"));
                     form.DialogResult = Answers.Count > 0 && Answers.Peek() is DialogResult ? (DialogResult)Answers.Dequeue() : DialogResult.OK;
                 }
-                else if (Field(form, "owner") is FileDialog dialog && Answers.Count > 0 && Answers.Peek() is string)
+                else if (Field(form, "owner") is CommonDialog dialog && Answers.Count > 0 && Answers.Peek() is string)
                 {
                     Answered.Add(form);
-                    ((ComboBox)Field(dialog, "fileNameComboBox", typeof(FileDialog))).Text = (string)Answers.Dequeue();
-                    ((Button)Field(dialog, "openSaveButton", typeof(FileDialog))).PerformClick();
+                    if (dialog is FileDialog)
+                    {
+                        ((ComboBox)Field(dialog, "fileNameComboBox", typeof(FileDialog))).Text = (string)Answers.Dequeue();
+                        ((Button)Field(dialog, "openSaveButton", typeof(FileDialog))).PerformClick();
+                    }
+                    else
+                    {
+                        typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, Answers.Dequeue());
+                        form.DialogResult = DialogResult.OK;
+                    }
                 }
             }
         }

@@ -61,5 +61,107 @@ namespace ExcelMailer.Tests
                 Assert.Empty(host.Messages);
             }
         }
+
+        // A scheme file as 新建方案 leaves it: a password-protected workbook with the server sheet.
+        internal static string MakeScheme(Host host, string name)
+        {
+            Workbook book = (Workbook)host.App.Workbooks.Add();
+            book.Data.Worksheet(1).Name = "邮件服务器配置";
+            book.Data.AddWorksheet("邮件发送列表");
+            Directory.CreateDirectory(host.Schemes);
+            book.SaveAs(host.Schemes + name + ".emr", 51, "ExcelMailer");
+            book.Close();
+            return host.Schemes + name + ".emr";
+        }
+
+        static ListViewItem Select(ListView list, string name)
+        {
+            foreach (ListViewItem item in list.Items) item.Selected = item.Text == name;
+            return list.SelectedItems[0];
+        }
+
+        static void Raise(ListView list, string handler, System.EventArgs e)
+        {
+            typeof(ListView).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { e });
+        }
+
+        [Fact]
+        public void ManagerListsCopiesRenamesSortsAndDeletesSchemes()
+        {
+            using (Host host = new Host())
+            {
+                MakeScheme(host, "甲");
+                MakeScheme(host, "乙");
+                host.Click("Button2");
+                EManager manager = Host.Form<EManager>();
+                ListView list = Host.Find<ListView>(manager, "ListView1");
+                Assert.Equal(new[] { "乙", "甲" }, list.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
+                Assert.Equal(System.DateTime.Today.ToString("yyyy年MM月dd日"), list.Items[0].SubItems[1].Text);
+
+                Select(list, "甲");
+                Host.Click(manager, "Button3");
+                Assert.True(File.Exists(host.Schemes + "甲 - 副本.emr"));
+
+                ListViewItem copy = Select(list, "甲 - 副本");
+                Raise(list, "OnAfterLabelEdit", new LabelEditEventArgs(copy.Index, " "));
+                Raise(list, "OnAfterLabelEdit", new LabelEditEventArgs(copy.Index, "乙"));
+                Assert.True(File.Exists(host.Schemes + "甲 - 副本.emr"));
+                Raise(list, "OnAfterLabelEdit", new LabelEditEventArgs(copy.Index, "丙?"));
+                Assert.False(File.Exists(host.Schemes + "甲 - 副本.emr"));
+                Assert.True(File.Exists(host.Schemes + "丙.emr"));
+                Assert.Equal("丙", copy.Text);
+
+                Raise(list, "OnColumnClick", new ColumnClickEventArgs(0));
+                string[] ascending = list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                Raise(list, "OnColumnClick", new ColumnClickEventArgs(0));
+                Assert.Equal(ascending.Reverse(), list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal(ascending.OrderBy(t => t, System.StringComparer.CurrentCultureIgnoreCase), ascending);
+
+                Select(list, "乙");
+                host.Answer(DialogResult.Yes);
+                Host.Click(manager, "Button4");
+                Assert.False(File.Exists(host.Schemes + "乙.emr"));
+                Assert.Equal(new[] { "丙", "甲" }, list.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
+                Assert.Equal(new[] { "确定要删除选中的邮件方案？" }, host.Messages);
+            }
+        }
+
+        [Fact]
+        public void ManagerOpensASchemeWithTheServerSheetVeryHiddenForOutlook()
+        {
+            using (Host host = new Host())
+            {
+                MakeScheme(host, "甲");
+                BaseCode.SetRegValue("SenderName", "2");
+                host.Click("Button2");
+                EManager manager = Host.Form<EManager>();
+                Select(Host.Find<ListView>(manager, "ListView1"), "甲");
+                Host.Click(manager, "Button2");
+                Workbook scheme = (Workbook)BaseCode.Fwk;
+                Assert.Equal("甲.emr", scheme.Name);
+                Assert.Equal("甲   -   ExcelMailer", scheme.Window.Caption);
+                Assert.Equal(XLWorksheetVisibility.VeryHidden, scheme.Data.Worksheet("邮件服务器配置").Visibility);
+                Assert.True(manager.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void ManagerWithAToolPasswordShowsTheListOnlyForTheRightOne()
+        {
+            using (Host host = new Host())
+            {
+                BaseCode.SetRegValue("ToolsPassWord", RegCode.StrToMD5Str("密码1", 32));
+                host.Click("Button2");
+                EManager manager = Host.Form<EManager>();
+                Assert.False(Host.Find<GroupBox>(manager, "GroupBox1").Visible);
+                Host.Find<TextBox>(manager, "TextBox1").Text = "密码2";
+                Host.Click(manager, "Button7");
+                Assert.False(Host.Find<GroupBox>(manager, "GroupBox1").Visible);
+                Host.Find<TextBox>(manager, "TextBox1").Text = "密码1";
+                Host.Click(manager, "Button7");
+                Assert.True(Host.Find<GroupBox>(manager, "GroupBox1").Visible);
+                Assert.Equal(new[] { "密码错误,请重新输入!" }, host.Messages);
+            }
+        }
     }
 }

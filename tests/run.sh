@@ -20,7 +20,7 @@ mysql excelmailer < src/RegistrationData.sql
 dotnet build tests/ExcelMailer.Tests.csproj -nologo -v q
 cd tests/bin
 set +e
-mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net452/xunit.console.exe ExcelMailer.Tests.dll "$@" | tee /tmp/xunit.log
+timeout 1500 mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net452/xunit.console.exe ExcelMailer.Tests.dll "$@" | tee /tmp/xunit.log
 status=${PIPESTATUS[0]}
 set -e
 summary=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' /tmp/xunit.log | tail -1)
