@@ -105,7 +105,11 @@ namespace ExcelMailer
 								Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
 								Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 							}
-							System.Runtime.InteropServices.Marshal.ReleaseComObject(MyWorkbook);
+							// Only a COM object holds a reference to release; any other throws here.
+							if (System.Runtime.InteropServices.Marshal.IsComObject(MyWorkbook))
+							{
+								System.Runtime.InteropServices.Marshal.ReleaseComObject(MyWorkbook);
+							}
 							MyWorkbook = null;
 						}
 					}
