@@ -18,7 +18,7 @@ namespace ExcelStandIn
     {
         public readonly Application App;
         public readonly object AddIn;
-        readonly TabControl Ribbon = new TabControl { Dock = DockStyle.Top, Height = 90 };
+        readonly TabControl Ribbon = new TabControl { Dock = DockStyle.Top, Height = 110 };
         readonly ToolStrip SheetTabs = new ToolStrip { Dock = DockStyle.Bottom };
         readonly DataGridView Grid = new DataGridView { Dock = DockStyle.Fill, EditMode = DataGridViewEditMode.EditProgrammatically, AllowUserToAddRows = false, RowHeadersWidth = 60 };
         readonly StatusStrip Status = new StatusStrip();

@@ -98,10 +98,12 @@ namespace ExcelMailer.Tests
         {
             using (Host host = new Host(false))
             {
-                host.App.Workbooks.Open(Host.MakeBook(host.Dir + "/表.xlsx", "一", Host.Rows(new object[] { "值" }, new object[] { 1 }, new object[] { 2 }), "二", Host.Rows(new object[] { "值" }, new object[] { 3 })));
+                host.App.Workbooks.Open(Host.MakeBook(host.Dir + "/表.xlsx", "一", Host.Rows(new object[] { "值" }, new object[] { 1 }, new object[] { 2 }, new object[] { 9 }), "二", Host.Rows(new object[] { "值" }, new object[] { 3 })));
                 PDataMerge form = Open(host, host.Dir);
                 Host.Find<RadioButton>(form, "RadioButton3").Checked = true;
                 Host.Find<ComboBox>(form, "ComboBox3").SelectedIndex = 1;
+                // The data's last row: row 3, so the 9 below it stays out.
+                Host.Find<ComboBox>(form, "ComboBox4").SelectedIndex = 1;
                 Assert.Equal(new[] { "一", "二" }, Host.Find<ListBox>(form, "ListBox1").Items.Cast<string>());
                 Host.Click(form, "Button1");
                 Host.Click(form, "Button6");
