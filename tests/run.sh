@@ -14,9 +14,10 @@ mysql -e "CREATE DATABASE IF NOT EXISTS excelmailer;
   DROP TABLE IF EXISTS excelmailer.RegistrationData;"
 mysql excelmailer < src/RegistrationData.sql
 dotnet build tests/ExcelMailer.Tests.csproj -nologo -v q
+runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net452/xunit.console.exe"
 cd tests/bin
 set +e
-timeout 1500 xvfb-run -a -s "-screen 0 1280x1024x24" mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net452/xunit.console.exe ExcelMailer.Tests.dll "$@" | tee /tmp/xunit.log
+timeout 1500 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" ExcelMailer.Tests.dll "$@" | tee /tmp/xunit.log
 status=${PIPESTATUS[0]}
 set -e
 summary=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*' /tmp/xunit.log | tail -1)
