@@ -95,15 +95,15 @@ namespace ExcelMailer.Tests
             {
                 string dir = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid().ToString("N")) + "/";
                 Directory.CreateDirectory(dir);
-                File.WriteAllText(dir + "附件.txt", "attached");
-                string result = MailSend.SendMail("me@x.com", "我", "张三<a@x.com>;b@x.com", "c@x.com", "d@x.com", 1, false, false, dir, "Subject", true, "<p>body</p>", new[] { "", "附件.txt" }, "127.0.0.1", smtp.Port, true, "me", "[PASSWORD]", "", "", false, "邮件");
+                File.WriteAllText(dir + "note.txt", "attached");
+                string result = MailSend.SendMail("me@x.com", "我", "张三<a@x.com>;b@x.com", "c@x.com", "d@x.com", 1, false, false, dir, "Subject", true, "<p>body</p>", new[] { "", "note.txt" }, "127.0.0.1", smtp.Port, true, "me", "[PASSWORD]", "", "", false, "邮件");
                 Assert.Equal("发送成功", result);
                 SmtpListener.Mail mail = smtp.Mails.Single();
                 Assert.Equal(new[] { "<a@x.com>", "<b@x.com>", "<c@x.com>", "<d@x.com>" }, mail.To);
                 Assert.Contains("Subject: Subject", mail.Data);
                 Assert.Contains("X-Priority: 1", mail.Data);
                 Assert.Contains("text/html", mail.Data);
-                Assert.Contains("name=", mail.Data);
+                Assert.Contains("name=note.txt", mail.Data);
                 Assert.DoesNotContain("d@x.com", mail.Data);
             }
         }
