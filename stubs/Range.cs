@@ -348,7 +348,6 @@ namespace ExcelStandIn
         internal Interior(Range owner) { Owner = owner; }
         public dynamic ColorIndex
         {
-            get { return Colors.IndexOf(Owner.First.Style.Fill.BackgroundColor); }
             set { Owner.Style.Fill.BackgroundColor = Colors.FromIndex(value); }
         }
     }
@@ -513,16 +512,17 @@ namespace ExcelStandIn
             rule.ErrorStyle = XLErrorStyle.Stop;
         }
 
-        public bool IgnoreBlank { get { return Rule.IgnoreBlanks; } set { Rule.IgnoreBlanks = value; } }
-        public bool InCellDropdown { get { return Rule.InCellDropdown; } set { Rule.InCellDropdown = value; } }
-        public string InputTitle { get { return Rule.InputTitle; } set { Rule.InputTitle = value; } }
-        public string ErrorTitle { get { return Rule.ErrorTitle; } set { Rule.ErrorTitle = value; } }
-        public string InputMessage { get { return Rule.InputMessage; } set { Rule.InputMessage = value; } }
-        public string ErrorMessage { get { return Rule.ErrorMessage; } set { Rule.ErrorMessage = value; } }
-        public bool ShowInput { get { return Rule.ShowInputMessage; } set { Rule.ShowInputMessage = value; } }
-        public bool ShowError { get { return Rule.ShowErrorMessage; } set { Rule.ShowErrorMessage = value; } }
+        // The add-in only sets these.
+        public bool IgnoreBlank { set { Rule.IgnoreBlanks = value; } }
+        public bool InCellDropdown { set { Rule.InCellDropdown = value; } }
+        public string InputTitle { set { Rule.InputTitle = value; } }
+        public string ErrorTitle { set { Rule.ErrorTitle = value; } }
+        public string InputMessage { set { Rule.InputMessage = value; } }
+        public string ErrorMessage { set { Rule.ErrorMessage = value; } }
+        public bool ShowInput { set { Rule.ShowInputMessage = value; } }
+        public bool ShowError { set { Rule.ShowErrorMessage = value; } }
         // ClosedXML keeps no input-method mode; the value is taken and dropped.
-        public object IMEMode { get; set; }
+        public object IMEMode { set { } }
     }
 
     public class FormatConditions

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
 using System.Windows.Forms;
@@ -25,10 +26,12 @@ namespace ExcelMailer.Tests
             {
                 conn.Open();
                 command.Parameters.AddWithValue("@email", email);
+                List<object[]> rows = new List<object[]>();
                 using (MySqlDataReader reader = command.ExecuteReader())
                 {
-                    return Enumerable.Range(0, int.MaxValue).TakeWhile(i => reader.Read()).Select(i => new object[] { reader.GetString(0), reader.GetString(1), reader.GetString(2), reader.GetString(3) }).ToArray();
+                    while (reader.Read()) rows.Add(new object[] { reader.GetString(0), reader.GetString(1), reader.GetString(2), reader.GetString(3) });
                 }
+                return rows.ToArray();
             }
         }
 
