@@ -26,6 +26,9 @@ namespace ExcelStandIn
         // Every ribbon control by id, with the XML element it was drawn from.
         public readonly Dictionary<string, ToolStripItem> RibbonItems = new Dictionary<string, ToolStripItem>();
         Array Custom = new object[0];
+        // Set while the host opens the cell editor itself: Mono's grid would open one on a second
+        // click of the current cell, and that edit would write the cell when a dialog takes the focus.
+        bool Editing;
 
         public HostWindow(Application app)
         {
@@ -45,6 +48,7 @@ namespace ExcelStandIn
             Controls.Add(Status);
             Grid.CellDoubleClick += Grid_CellDoubleClick;
             Grid.CellEndEdit += Grid_CellEndEdit;
+            Grid.CellBeginEdit += (s, e) => e.Cancel = !Editing;
             Refresher.Tick += (s, e) => { if (App.Changed) ShowSheet(); };
 
             // Excel's part of loading a COM add-in.
@@ -205,7 +209,8 @@ namespace ExcelStandIn
         }
 
         /// <summary>
-        /// Draws the active workbook's sheet tabs and the used part of its active sheet.
+        /// Draws the active workbook's sheet tabs and the used part of its active sheet. The grid is
+        /// filled in place, so it keeps its current cell and scroll position.
         /// </summary>
         void ShowSheet()
         {
@@ -214,9 +219,11 @@ namespace ExcelStandIn
             Text = book == null ? "ExcelStandIn" : Convert.ToString(book.Window.Caption) + " - ExcelStandIn";
             Status.Items[0].Text = App.StatusBar is string s ? s : "就绪";
             SheetTabs.Items.Clear();
-            Grid.Rows.Clear();
-            Grid.Columns.Clear();
-            if (book == null) return;
+            if (book == null)
+            {
+                Grid.ColumnCount = 0;
+                return;
+            }
             foreach (Worksheet sheet in book.All.Where(x => x.Visible == Microsoft.Office.Interop.Excel.XlSheetVisibility.xlSheetVisible))
             {
                 ToolStripButton tab = new ToolStripButton(sheet.Name) { Checked = sheet == book.ActiveSheet };
@@ -225,11 +232,13 @@ namespace ExcelStandIn
             }
             Range used = (Range)book.ActiveSheet.UsedRange;
             int rows = Math.Min(used.R2, 500) + 5, columns = Math.Min(used.C2, 60) + 3;
+            Grid.ColumnCount = columns;
+            Grid.RowCount = rows;
             for (int c = 1; c <= columns; c++)
-                Grid.Columns.Add("C" + c, book.ActiveSheet.Ws.Column(c).ColumnLetter());
+                Grid.Columns[c - 1].HeaderText = book.ActiveSheet.Ws.Column(c).ColumnLetter();
             for (int r = 1; r <= rows; r++)
             {
-                Grid.Rows.Add(Enumerable.Range(1, columns).Select(c => (object)Convert.ToString(Range.ValueOf(book.ActiveSheet.Ws.Cell(r, c)))).ToArray());
+                for (int c = 1; c <= columns; c++) Grid[c - 1, r - 1].Value = Convert.ToString(Range.ValueOf(book.ActiveSheet.Ws.Cell(r, c)));
                 Grid.Rows[r - 1].HeaderCell.Value = r.ToString();
             }
         }
@@ -241,7 +250,10 @@ namespace ExcelStandIn
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             bool cancel = false;
             Try(() => cancel = App.DoubleClick(CellAt(e.RowIndex, e.ColumnIndex)));
-            if (!cancel) Grid.BeginEdit(true);
+            if (cancel) return;
+            Editing = true;
+            Grid.BeginEdit(true);
+            Editing = false;
         }
 
         void Grid_CellEndEdit(object sender, DataGridViewCellEventArgs e)

@@ -1,6 +1,7 @@
 // Stand-in for Microsoft Excel: a worksheet, kept as a ClosedXML worksheet. Each sheet is one
 // object for its whole life, as in Excel, so the add-in may compare sheets by reference.
 using System;
+using System.Linq;
 using ClosedXML.Excel;
 using Xl = Microsoft.Office.Interop.Excel;
 
@@ -34,6 +35,12 @@ namespace ExcelStandIn
             set
             {
                 Ws.Visibility = value == Xl.XlSheetVisibility.xlSheetVisible ? XLWorksheetVisibility.Visible : value == Xl.XlSheetVisibility.xlSheetHidden ? XLWorksheetVisibility.Hidden : XLWorksheetVisibility.VeryHidden;
+                if (value == Xl.XlSheetVisibility.xlSheetVisible || Book.ActiveSheet != this) return;
+                // Hiding the active sheet activates the next visible one, or else the one before it.
+                Worksheet next = Book.All.Skip(Ws.Position).Concat(Book.All.Take(Ws.Position - 1).Reverse()).FirstOrDefault(s => s.Visible == Xl.XlSheetVisibility.xlSheetVisible);
+                if (next == null) return;
+                Book.ActiveSheet = next;
+                Book.App.RaiseSheetActivate(next);
             }
         }
 

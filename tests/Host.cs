@@ -3,6 +3,8 @@
 // message boxes and file dialogs on a test's path.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -105,6 +107,50 @@ namespace ExcelMailer.Tests
         }
 
         public void Click(string ribbonId) => Window.ClickControl(ribbonId);
+
+        DataGridView Grid => Window.Controls.OfType<DataGridView>().Single();
+
+        /// <summary>
+        /// Clicks the sheet's tab, goes to the cell as the arrow keys would, which scrolls it into view,
+        /// and double-clicks it on the grid with the mouse.
+        /// </summary>
+        public void DoubleClick(dynamic sheet, string address)
+        {
+            string name = sheet.Name;
+            ToolStripItem tab = null;
+            Pump(() => (tab = Window.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).FirstOrDefault(t => t.Text == name)) != null);
+            tab.PerformClick();
+            dynamic target = sheet.Range[address];
+            int row = target.Row - 1, column = target.Column - 1;
+            Grid.CurrentCell = Grid[column, row];
+            ClickCell(column, row, "--repeat 2 --delay 80 ");
+        }
+
+        /// <summary>
+        /// Types the text into the cell being edited, then clicks the cell below, which ends the edit.
+        /// Enter would not: the tests' message loop (DoEvents) does not pre-process keys under Mono.
+        /// </summary>
+        public void Type(string text)
+        {
+            Xdotool("type " + text);
+            ClickCell(Grid.CurrentCellAddress.X, Grid.CurrentCellAddress.Y + 1, "");
+        }
+
+        void ClickCell(int column, int row, string options)
+        {
+            Rectangle cell = Grid.GetCellDisplayRectangle(column, row, false);
+            Point at = Grid.PointToScreen(new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+            Xdotool("mousemove " + at.X + " " + at.Y + " click " + options + "1");
+        }
+
+        // The mouse and keyboard act in the test's own display; the events are pumped for a second
+        // at least, so that what the host queues after them has run too.
+        void Xdotool(string arguments)
+        {
+            Process xdotool = Process.Start(new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false });
+            DateTime end = DateTime.Now.AddSeconds(1);
+            Pump(() => xdotool.HasExited && DateTime.Now > end);
+        }
 
         // The last open form of that type: the one the ribbon has just shown.
         public static T Form<T>() where T : Form => System.Windows.Forms.Application.OpenForms.OfType<T>().Last();

@@ -7,7 +7,8 @@ using Xunit;
 
 namespace ExcelMailer.Tests
 {
-    // J7: what the add-in does on an open scheme's sheets.
+    // J7: what the add-in does on an open scheme's sheets, double-clicked and typed into on the host
+    // window's grid.
     public class SchemeEventTests
     {
         // A new scheme with two mails in its list: keywords k1 and k2, and their addresses.
@@ -24,12 +25,6 @@ namespace ExcelMailer.Tests
             return scheme;
         }
 
-        static bool DoubleClick(Host host, Workbook scheme, string cell)
-        {
-            dynamic sheet = scheme.Sheets["邮件发送列表"];
-            return host.App.DoubleClick(sheet.Range[cell]);
-        }
-
         [Fact]
         public void BodyFromATextFileFillsEveryRowAndFromHtmlWritesPathFormulas()
         {
@@ -40,14 +35,14 @@ namespace ExcelMailer.Tests
                 Directory.CreateDirectory(host.Dir + "/正文");
                 File.WriteAllText(host.Dir + "/正文/body.txt", "你好#关键字#，发往#收件地址#", Encoding.Default);
                 host.Answer(host.Dir + "/正文/body.txt", DialogResult.Yes);
-                Assert.True(DoubleClick(host, scheme, "K3"));
+                host.DoubleClick(scheme.Sheets["邮件发送列表"], "K3");
                 Assert.Equal("你好k1，发往a@x.com", list.Cell("K3").GetString());
                 Assert.Equal("你好k2，发往b@y.com", list.Cell("K4").GetString());
 
                 list.Range("E3:E4").Value = "超文本";
                 File.WriteAllText(host.Dir + "/正文/k1.html", "<p>k1</p>");
                 host.Answer(host.Dir + "/正文/k1.html", DialogResult.Yes);
-                Assert.True(DoubleClick(host, scheme, "K3"));
+                host.DoubleClick(scheme.Sheets["邮件发送列表"], "K3");
                 Assert.Equal(host.Dir + "/正文\\k2.html", list.Cell("K4").GetString());
                 Assert.Equal(host.Dir + "/正文\\k1.html", list.Cell("K3").GetString());
                 Assert.Equal(XLColor.FromIndex(10), list.Cell("K4").Style.Font.FontColor);
@@ -66,13 +61,16 @@ namespace ExcelMailer.Tests
                 Directory.CreateDirectory(host.Dir + "/附件");
                 File.WriteAllText(host.Dir + "/附件/k2.pdf", "");
                 host.Answer(host.Dir + "/附件/k2.pdf", DialogResult.No);
-                Assert.True(DoubleClick(host, scheme, "L4"));
+                host.DoubleClick(scheme.Sheets["邮件发送列表"], "L4");
                 Assert.Equal(host.Dir + "/附件\\k2.pdf", list.Cell("L4").GetString());
                 Assert.True(list.Cell("L3").IsEmpty());
-                Assert.False(DoubleClick(host, scheme, "G3"));
+                host.DoubleClick(scheme.Sheets["邮件发送列表"], "G3");
+                host.Type("c@z.com");
+                Assert.Equal("c@z.com", list.Cell("G3").GetString());
 
                 dynamic server = scheme.Sheets["邮件服务器配置"];
-                server.Range["F3"].Value = "secret";
+                host.DoubleClick(server, "F3");
+                host.Type("secret");
                 server.Range["E3"].Value = "plain";
                 string stored = server.Range["F3"].Value;
                 Assert.StartsWith("[PASSWORD]", stored);
