@@ -41,7 +41,9 @@ namespace ExcelMailer.Tests
             if (workbook) App.Workbooks.Add();
             Answerer.Tick += Answer;
             Answerer.Start();
-            Window = new HostWindow(App);
+            // At the top left of the screen: Mono would place each new window further down and right,
+            // until the grid's cells lie off the screen.
+            Window = new HostWindow(App) { StartPosition = FormStartPosition.Manual, Location = Point.Empty };
             Window.Show();
         }
 
