@@ -41,6 +41,14 @@ namespace ExcelMailer.Tests
                 PDataMerge form = Open(host, dir);
                 ListBox sources = Host.Find<ListBox>(form, "ListBox1");
                 Assert.Equal(new[] { "w1.xlsx", "w2.xlsx" }, sources.Items.Cast<string>().Select(Path.GetFileName).OrderBy(n => n));
+                // A sheet name no workbook has merges nothing, and the new result keeps one sheet.
+                Host.Find<RadioButton>(form, "RadioButton5").Checked = true;
+                Host.Find<RadioButton>(form, "RadioButton7").Checked = true;
+                Host.Find<TextBox>(form, "TextBox2").Text = "无此表";
+                Host.Click(form, "Button1");
+                Host.Click(form, "Button6");
+                Assert.Single(host.Active.Data.Worksheets);
+                Host.Find<RadioButton>(form, "RadioButton4").Checked = true;
                 Host.Find<CheckBox>(form, "CheckBox1").Checked = true;
                 Assert.Equal(3, sources.Items.Count);
                 Host.Find<CheckBox>(form, "CheckBox3").Checked = true;
@@ -98,17 +106,18 @@ namespace ExcelMailer.Tests
         {
             using (Host host = new Host(false))
             {
-                host.App.Workbooks.Open(Host.MakeBook(host.Dir + "/表.xlsx", "一", Host.Rows(new object[] { "值" }, new object[] { 1 }, new object[] { 2 }, new object[] { 9 }), "二", Host.Rows(new object[] { "值" }, new object[] { 3 })));
+                host.App.Workbooks.Open(Host.MakeBook(host.Dir + "/表.xlsx", "一", Host.Rows(new object[] { "值" }, new object[] { 1 }, new object[] { 2 }, new object[] { 9 }), "二", Host.Rows(new object[] { "值" }, new object[] { 3 }), "三", Host.Rows(new object[] { "值" })));
                 PDataMerge form = Open(host, host.Dir);
                 Host.Find<RadioButton>(form, "RadioButton3").Checked = true;
                 Host.Find<ComboBox>(form, "ComboBox3").SelectedIndex = 1;
                 // The data's last row: row 3, so the 9 below it stays out.
                 Host.Find<ComboBox>(form, "ComboBox4").SelectedIndex = 1;
-                Assert.Equal(new[] { "一", "二" }, Host.Find<ListBox>(form, "ListBox1").Items.Cast<string>());
+                Assert.Equal(new[] { "一", "二", "三" }, Host.Find<ListBox>(form, "ListBox1").Items.Cast<string>());
                 Host.Click(form, "Button1");
                 Host.Click(form, "Button6");
                 IXLWorksheet merged = host.Active.Data.Worksheet(1);
                 Assert.Equal("合并结果", merged.Name);
+                // 三 holds only its header, which the result already has.
                 Assert.Equal(new[] { "值", "1", "2", "3" }, Rows(merged));
             }
         }

@@ -120,6 +120,13 @@ namespace ExcelMailer.Tests
                 Host.Find<RadioButton>(form, "RadioButton1").Checked = true;
                 Host.Click(form, "Button3");
                 Assert.All(book.Worksheets, w => Assert.Equal(0, w.SheetView.SplitRow + w.SheetView.SplitColumn));
+
+                // 0 rows and 0 columns unfreezes every ticked sheet, not only the first.
+                Host.Click(form, "Button1");
+                Host.Find<ComboBox>(form, "ComboBox1").SelectedIndex = 0;
+                Host.Find<ComboBox>(form, "ComboBox2").SelectedIndex = 0;
+                Host.Click(form, "Button1");
+                Assert.All(book.Worksheets, w => Assert.Equal(0, w.SheetView.SplitRow + w.SheetView.SplitColumn));
             }
         }
     }

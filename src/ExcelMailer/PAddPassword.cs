@@ -53,7 +53,7 @@ namespace ExcelMailer
 
                 for (int i = 0; i <= D; i++)
                 {
-                    BaseCode.ExcelMailerApp.StatusBar = "总计" + (Information.UBound(aaa, 1) + 1) + "个文档需要加密，当前正在加密第" + (i + 1) + "个文档。已加密" + i + "个文档，完成进度" + Strings.Format((double)i / Information.UBound(aaa, 1), "0%");
+                    BaseCode.ExcelMailerApp.StatusBar = "总计" + (Information.UBound(aaa, 1) + 1) + "个文档需要加密，当前正在加密第" + (i + 1) + "个文档。已加密" + i + "个文档，完成进度" + Strings.Format((double)i / (Information.UBound(aaa, 1) + 1), "0%");
                     // Keep the current path so the catch block can name the file that failed.
                     t = aaa[i];
                     Workbook a = BaseCode.ExcelMailerApp.Workbooks.Open(aaa[i], false, false);

@@ -2091,8 +2091,8 @@ namespace ExcelMailer
                     BaseCode.ExcelMailerApp.DisplayAlerts = true;
                 }
                 // After merging, every blank worksheet is deleted, with alerts off so no
-                // confirmation appears. This is skipped when the workbook has only one sheet,
-                // because Excel requires at least one.
+                // confirmation appears. The last sheet always stays, because Excel requires at
+                // least one.
                 BaseCode.ExcelMailerApp.DisplayAlerts = false;
                 if (WbT.Sheets.Count > 1)
                 {
@@ -2100,7 +2100,7 @@ namespace ExcelMailer
                     foreach (var tempLoopVar_S in Wb.Worksheets)
                     {
                         S = tempLoopVar_S;
-                        if (IsSheetBlank((Worksheet)S))
+                        if (IsSheetBlank((Worksheet)S) && Wb.Worksheets.Count > 1)
                             NewLateBinding.LateCall(S, null, "Delete", new object[0], null, null, null, true);
                     }
                 }
@@ -2148,6 +2148,9 @@ namespace ExcelMailer
                 // Zero takes every used row. Any other value is capped at the used row count, so
                 // with 40 used rows a last row of 100 copies 40 and a last row of 25 copies 25.
                 maxRow = Conversions.ToLong(Interaction.IIf(maxRow == 0L, SouSheet.UsedRange.Rows.Count, Math.Min(maxRow, (long)SouSheet.UsedRange.Rows.Count)));
+                // A sheet with no rows below its header adds nothing once the target holds one.
+                if (maxRow < minRow && TarSheet.UsedRange.Cells.Count != 1)
+                    return;
                 // A target whose used range is a single cell is treated as empty. Then copying
                 // starts at source row 1 so the header rows are taken once. Later sheets start at
                 // minRow and skip them. With a header end of 2, minRow is 3, so the first sheet

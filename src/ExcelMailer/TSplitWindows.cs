@@ -485,10 +485,9 @@ namespace ExcelMailer
 				{
 					if (this.ComboBox2.SelectedIndex == 0)
 					{
-						// With both counts at 0 this returns from the whole handler, not just this
-						// sheet, so no later checked sheet is processed either; each sheet handled
-						// before it has already been unfrozen.
-						return;
+						// With both counts at 0 the sheet is only unfrozen, and the next checked
+						// sheet is handled.
+						continue;
 					}
 					// Rows at 0 but columns above 0: selecting column n+1 freezes only the first n
 					// columns. For example 3 columns selects column 4.
