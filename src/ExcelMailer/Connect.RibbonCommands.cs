@@ -16,18 +16,18 @@ namespace ExcelMailer
      {
           public void CheckBoxsClick(IRibbonControl Contrl, ref bool pressed)
           {
-               string a = Contrl.Id;
-               if (Operators.CompareString(a, "CheckBox1", false) == 0)
+               string id = Contrl.Id;
+               if (Operators.CompareString(id, "CheckBox1", false) == 0)
                {
                     BaseCode.ExcelMailerApp.ActiveWorkbook.RemovePersonalInformation = pressed;
                     return;
                }
-               if (Operators.CompareString(a, "CheckBox2", false) == 0)
+               if (Operators.CompareString(id, "CheckBox2", false) == 0)
                {
                     BaseCode.ExcelMailerApp.AutoFormatAsYouTypeReplaceHyperlinks = pressed;
                     return;
                }
-               if (Operators.CompareString(a, "CheckBox3", false) != 0)
+               if (Operators.CompareString(id, "CheckBox3", false) != 0)
                {
                     return;
                }
@@ -36,52 +36,52 @@ namespace ExcelMailer
 
           public void ButtonsClick(IRibbonControl Contrl)
           {
-               string a = Contrl.Id;
-               if (Operators.CompareString(a, "Button1", false) == 0)
+               string id = Contrl.Id;
+               if (Operators.CompareString(id, "Button1", false) == 0)
                {
                     new ENewFaForm().Show();
                }
-               else if (Operators.CompareString(a, "Button2", false) == 0)
+               else if (Operators.CompareString(id, "Button2", false) == 0)
                {
                     new EManager().Show();
                }
-               else if (Operators.CompareString(a, "Button4", false) == 0)
+               else if (Operators.CompareString(id, "Button4", false) == 0)
                {
                     if (IsThereHasWorkbook())
                     {
                          new PDataMerge().Show();
                     }
                }
-               else if (Operators.CompareString(a, "Button5", false) == 0)
+               else if (Operators.CompareString(id, "Button5", false) == 0)
                {
                     new PConvertFormat().Show();
                }
-               else if (Operators.CompareString(a, "Button6", false) == 0)
+               else if (Operators.CompareString(id, "Button6", false) == 0)
                {
                     if (IsThereHasWorkbook())
                     {
                          new TSplitWindows().Show();
                     }
                }
-               else if (Operators.CompareString(a, "Button7", false) == 0)
+               else if (Operators.CompareString(id, "Button7", false) == 0)
                {
                     if (IsThereHasWorkbook())
                     {
                          new PAddPassword().Show();
                     }
                }
-               else if (Operators.CompareString(a, "SplitButton2btn", false) == 0 || Operators.CompareString(a, "Button8", false) == 0)
+               else if (Operators.CompareString(id, "SplitButton2btn", false) == 0 || Operators.CompareString(id, "Button8", false) == 0)
                {
                     if (IsThereHasWorkbook())
                     {
-                         CreatSheetIndex(Operators.CompareString(a, "Button8", false) == 0);
+                         CreatSheetIndex(Operators.CompareString(id, "Button8", false) == 0);
                     }
                }
-               else if (Operators.CompareString(a, "Button9", false) == 0)
+               else if (Operators.CompareString(id, "Button9", false) == 0)
                {
                     new EsetForm().Show();
                }
-               else if (Operators.CompareString(a, "Button10", false) == 0)
+               else if (Operators.CompareString(id, "Button10", false) == 0)
                {
                     new ERegForm().Show();
                }
@@ -89,19 +89,19 @@ namespace ExcelMailer
 
           public bool GetBoxPressed(IRibbonControl Contrl)
           {
-               string a = Contrl.Id;
+               string id = Contrl.Id;
                bool result;
-               if (Operators.CompareString(a, "CheckBox1", false) == 0)
+               if (Operators.CompareString(id, "CheckBox1", false) == 0)
                {
                     result = BaseCode.ExcelMailerApp.ActiveWorkbook.RemovePersonalInformation;
                }
-               else if (Operators.CompareString(a, "CheckBox2", false) == 0)
+               else if (Operators.CompareString(id, "CheckBox2", false) == 0)
                {
                     result = BaseCode.ExcelMailerApp.AutoFormatAsYouTypeReplaceHyperlinks;
                }
                else
                {
-                    result = (Operators.CompareString(a, "CheckBox3", false) != 0 || BaseCode.ExcelMailerApp.ActiveWindow.DisplayZeros);
+                    result = (Operators.CompareString(id, "CheckBox3", false) != 0 || BaseCode.ExcelMailerApp.ActiveWindow.DisplayZeros);
                }
                return result;
           }
@@ -123,9 +123,8 @@ namespace ExcelMailer
 
           private bool IsThereHasWorkbook()
           {
-               bool flag = BaseCode.ExcelMailerApp.Workbooks.Count > 0;
                bool result;
-               if (flag)
+               if (BaseCode.ExcelMailerApp.Workbooks.Count > 0)
                {
                     result = true;
                }
@@ -162,12 +161,12 @@ namespace ExcelMailer
                     return;
                }
                Excel.Workbook workbook = BaseCode.ExcelMailerApp.ActiveWorkbook;
-               foreach (object obj in workbook.Sheets)
+               foreach (object sheet in workbook.Sheets)
                {
-                    if (Operators.ConditionalCompareObjectEqual(LateGetMember(obj, "Name"), "目录", false))
+                    if (Operators.ConditionalCompareObjectEqual(LateGetMember(sheet, "Name"), "目录", false))
                     {
                          BaseCode.ExcelMailerApp.DisplayAlerts = false;
-                         NewLateBinding.LateCall(obj, null, "Delete", new object[0], null, null, null, true);
+                         NewLateBinding.LateCall(sheet, null, "Delete", new object[0], null, null, null, true);
                          BaseCode.ExcelMailerApp.DisplayAlerts = true;
                          break;
                     }
@@ -176,17 +175,17 @@ namespace ExcelMailer
                worksheet.Name = "目录";
                BaseCode.ExcelMailerApp.ActiveWindow.DisplayGridlines = false;
                BaseCode.ExcelMailerApp.ActiveWindow.GridlineColorIndex = (Excel.XlColorIndex)5;
-               int num = 1;
+               int sheetNumber = 1;
                int count = workbook.Sheets.Count;
-               for (int num3 = 2; num3 <= count; num3 = checked(num3 + 1))
+               for (int sheetIndex = 2; sheetIndex <= count; sheetIndex++)
                {
-                    object sheet = workbook.Sheets[num3];
+                    object sheet = workbook.Sheets[sheetIndex];
                     if (Operators.ConditionalCompareObjectEqual(LateGetMember(sheet, "Visible"), true, false))
                     {
                          object indexSheet = workbook.Sheets["目录"];
-                         int row = checked(num + 2);
+                         int row = sheetNumber + 2;
                          object numberCell = LateGetCell(indexSheet, row, 2);
-                         LateSetMember(numberCell, "Value", num);
+                         LateSetMember(numberCell, "Value", sheetNumber);
                          LateSetMember(LateGetMember(numberCell, "Font"), "Name", "微软雅黑");
                          LateSetMember(numberCell, "HorizontalAlignment", Excel.XlHAlign.xlHAlignCenter);
                          LateSetMember(numberCell, "VerticalAlignment", Excel.XlVAlign.xlVAlignCenter);
@@ -233,7 +232,7 @@ namespace ExcelMailer
                               }
                               LateSetMember(LateGetMember(LateGetCell(sheet, 1, 1), "Font"), "Name", "微软雅黑");
                          }
-                         num = checked(num + 1);
+                         sheetNumber++;
                     }
                }
 
@@ -301,65 +300,65 @@ namespace ExcelMailer
 
           public string SetRibbonLabels(IRibbonControl Contrl)
           {
-               string a = Contrl.Id;
+               string id = Contrl.Id;
                string result;
-               if (Operators.CompareString(a, "SplitButton1btn", false) == 0)
+               if (Operators.CompareString(id, "SplitButton1btn", false) == 0)
                {
                     result = "数值文档\r";
                }
-               else if (Operators.CompareString(a, "SplitButton2btn", false) == 0)
+               else if (Operators.CompareString(id, "SplitButton2btn", false) == 0)
                {
                     result = "创建目录\r";
                }
-               else if (Operators.CompareString(a, "SplitButton3btn", false) == 0)
+               else if (Operators.CompareString(id, "SplitButton3btn", false) == 0)
                {
                     result = "特细边框\r";
                }
-               else if (Operators.CompareString(a, "SplitButton4btn", false) == 0)
+               else if (Operators.CompareString(id, "SplitButton4btn", false) == 0)
                {
                     result = "网格线颜色\r";
                }
-               else if (Operators.CompareString(a, "SplitButton5btn", false) == 0)
+               else if (Operators.CompareString(id, "SplitButton5btn", false) == 0)
                {
                     result = "工具官网\r";
                }
-               else if (Operators.CompareString(a, "Menu1", false) == 0)
+               else if (Operators.CompareString(id, "Menu1", false) == 0)
                {
                     result = "工作簿密码\r";
                }
-               else if (Operators.CompareString(a, "Menu2", false) == 0)
+               else if (Operators.CompareString(id, "Menu2", false) == 0)
                {
                     result = "单元格合并\r";
                }
-               else if (Operators.CompareString(a, "Menu3", false) == 0)
+               else if (Operators.CompareString(id, "Menu3", false) == 0)
                {
                     result = "高级删除\r";
                }
-               else if (Operators.CompareString(a, "PzSplitButton1btn", false) == 0)
+               else if (Operators.CompareString(id, "PzSplitButton1btn", false) == 0)
                {
                     result = "一键美化\r";
                }
-               else if (Operators.CompareString(a, "PzSplitButton2btn", false) == 0)
+               else if (Operators.CompareString(id, "PzSplitButton2btn", false) == 0)
                {
                     result = "批注形状";
                }
-               else if (Operators.CompareString(a, "PzSplitButton3btn", false) == 0)
+               else if (Operators.CompareString(id, "PzSplitButton3btn", false) == 0)
                {
                     result = "背景颜色";
                }
-               else if (Operators.CompareString(a, "PzSplitButton4btn", false) == 0)
+               else if (Operators.CompareString(id, "PzSplitButton4btn", false) == 0)
                {
                     result = "字体颜色";
                }
-               else if (Operators.CompareString(a, "PzSplitButton5btn", false) == 0)
+               else if (Operators.CompareString(id, "PzSplitButton5btn", false) == 0)
                {
                     result = "边框颜色";
                }
-               else if (Operators.CompareString(a, "PzSplitButton6btn", false) == 0)
+               else if (Operators.CompareString(id, "PzSplitButton6btn", false) == 0)
                {
                     result = "边框线形";
                }
-               else if (Operators.CompareString(a, "PzSplitButton7btn", false) == 0)
+               else if (Operators.CompareString(id, "PzSplitButton7btn", false) == 0)
                {
                     result = "边框粗细";
                }

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using Microsoft.Office.Core;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
@@ -18,15 +17,14 @@ namespace ExcelMailer
             {
                 foreach (object cell in Target)
                 {
-                    object objectValue = RuntimeHelpers.GetObjectValue(cell);
-                    object row = NewLateBinding.LateGet(objectValue, null, "Row", new object[0], null, null, null);
-                    object column = NewLateBinding.LateGet(objectValue, null, "Column", new object[0], null, null, null);
-                    string value = Conversions.ToString(NewLateBinding.LateGet(objectValue, null, "Value", new object[0], null, null, null));
+                    object row = NewLateBinding.LateGet(cell, null, "Row", new object[0], null, null, null);
+                    object column = NewLateBinding.LateGet(cell, null, "Column", new object[0], null, null, null);
+                    string value = Conversions.ToString(NewLateBinding.LateGet(cell, null, "Value", new object[0], null, null, null));
                     if (Conversions.ToBoolean(Operators.CompareObjectGreater(row, 2, false))
                         && Conversions.ToBoolean(Operators.CompareObjectEqual(column, 6, false))
                         && Operators.CompareString(value, "", false) != 0
                         && Operators.CompareString(Strings.Left(value, 10), "[PASSWORD]", false) != 0)
-                        NewLateBinding.LateSet(objectValue, null, "Value", new object[1] { "[PASSWORD]" + RegCode.EncodingPassword(value, "ExcelMailer") }, null, null);
+                        NewLateBinding.LateSet(cell, null, "Value", new object[1] { "[PASSWORD]" + RegCode.EncodingPassword(value, "ExcelMailer") }, null, null);
                 }
             }
         }

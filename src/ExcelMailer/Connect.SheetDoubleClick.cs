@@ -45,8 +45,8 @@ namespace ExcelMailer
                 Array values = (Array)sheet.Range[sheet.Cells[3, 1], sheet.Cells[lastRow, Information.UBound(headers, 2)]].Value;
                 dictionary = new Dictionary<string, int>();
                 int index = 1;
-                int data = Information.UBound(headers, 2);
-                for (index = 1; index <= data; index++)
+                int headerCount = Information.UBound(headers, 2);
+                for (index = 1; index <= headerCount; index++)
                 {
                     if (Operators.CompareString(Strings.Trim(Conversions.ToString(headers.GetValue(1, index))), "", false) != 0)
                     {
@@ -62,20 +62,20 @@ namespace ExcelMailer
                 dialog = new OpenFileDialog { Multiselect = false };
                 if (Target.Column == dictionary["邮件正文"] && Target.Row > 2 && Target.Row <= lastRow)
                 {
-                    if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(values.GetValue(Target.Row - 2, dictionary["邮件正文格式"]), "纯文本", false)))
+                    if (Operators.ConditionalCompareObjectEqual(values.GetValue(Target.Row - 2, dictionary["邮件正文格式"]), "纯文本", false))
                     {
                         dialog.Title = "请选择用作邮件文正的纯文本文档";
                         dialog.Filter = "纯文本文件| *.txt";
                         if (dialog.ShowDialog() == DialogResult.OK)
                         {
                             StreamReader streamReader = new StreamReader(dialog.FileName, Encoding.Default);
-                            string text = streamReader.ReadToEnd();
-                            string text2 = "";
+                            string body = streamReader.ReadToEnd();
+                            string rowBody = "";
                             streamReader.Close();
                             streamReader.Dispose();
                             if (lastRow > 3)
                             {
-                                if (Conversions.ToBoolean(Interaction.MsgBox("是否将正文内容设置扩展到整个邮件方案中?\r\n\r\n[是]  所有邮件均用选择的文本内容作为正文(关键字将自动替换)!\r\n[否]  仅当前邮件使用选择的文本内容作为正文!", MsgBoxStyle.YesNo, "请选择正文的导入方式") == MsgBoxResult.Yes))
+                                if (Interaction.MsgBox("是否将正文内容设置扩展到整个邮件方案中?\r\n\r\n[是]  所有邮件均用选择的文本内容作为正文(关键字将自动替换)!\r\n[否]  仅当前邮件使用选择的文本内容作为正文!", MsgBoxStyle.YesNo, "请选择正文的导入方式") == MsgBoxResult.Yes)
                                 {
                                     Microsoft.Office.Interop.Excel.Range bodyRange = (Microsoft.Office.Interop.Excel.Range)sheet.Range[sheet.Cells[3, Target.Column], sheet.Cells[lastRow, Target.Column]];
                                     Array bodies = (Array)bodyRange.Value;
@@ -83,12 +83,12 @@ namespace ExcelMailer
                                     int upper = Information.UBound(bodies, 1);
                                     for (index = lower; index <= upper; index++)
                                     {
-                                        text2 = text;
-                                        foreach (KeyValuePair<string, int> current3 in dictionary)
+                                        rowBody = body;
+                                        foreach (KeyValuePair<string, int> header in dictionary)
                                         {
-                                            text2 = Strings.Replace(text2, "#" + current3.Key + "#", Conversions.ToString(values.GetValue(index, current3.Value)), 1, -1, CompareMethod.Binary);
+                                            rowBody = Strings.Replace(rowBody, "#" + header.Key + "#", Conversions.ToString(values.GetValue(index, header.Value)), 1, -1, CompareMethod.Binary);
                                         }
-                                        bodies.SetValue(text2, index, 1);
+                                        bodies.SetValue(rowBody, index, 1);
                                     }
                                     bodyRange.Value = bodies;
                                     bodyRange.Font.ColorIndex = 0;
@@ -96,21 +96,21 @@ namespace ExcelMailer
                                 }
                                 else
                                 {
-                                    foreach (KeyValuePair<string, int> current in dictionary)
+                                    foreach (KeyValuePair<string, int> header in dictionary)
                                     {
-                                        text = Strings.Replace(text, "#" + current.Key + "#", Conversions.ToString(values.GetValue(Target.Row - 2, current.Value)), 1, -1, CompareMethod.Binary);
+                                        body = Strings.Replace(body, "#" + header.Key + "#", Conversions.ToString(values.GetValue(Target.Row - 2, header.Value)), 1, -1, CompareMethod.Binary);
                                     }
-                                    Target.Value = text;
+                                    Target.Value = body;
                                     Target.Font.ColorIndex = 0;
                                 }
                             }
                             else
                             {
-                                foreach (KeyValuePair<string, int> current2 in dictionary)
+                                foreach (KeyValuePair<string, int> header in dictionary)
                                 {
-                                    text = Strings.Replace(text, "#" + current2.Key + "#", Conversions.ToString(values.GetValue(Target.Row - 2, current2.Value)), 1, -1, CompareMethod.Binary);
+                                    body = Strings.Replace(body, "#" + header.Key + "#", Conversions.ToString(values.GetValue(Target.Row - 2, header.Value)), 1, -1, CompareMethod.Binary);
                                 }
-                                Target.Value = text;
+                                Target.Value = body;
                                 Target.Font.ColorIndex = 0;
                             }
                         }
@@ -126,7 +126,7 @@ namespace ExcelMailer
                             path = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(Strings.Right(path, 1), @"\", false) == 0), path + @"\", path));
                             if (lastRow > 3)
                             {
-                                if (Conversions.ToBoolean(Interaction.MsgBox("是否将正文内容设置扩展到整个邮件方案中?\r\n\r\n[是]  所有邮件均用选择的文本内容作为正文(关键字将自动替换)!\r\n[否]  仅当前邮件使用选择的文本内容作为正文!", MsgBoxStyle.YesNo, "请选择正文的导入方式") == MsgBoxResult.Yes))
+                                if (Interaction.MsgBox("是否将正文内容设置扩展到整个邮件方案中?\r\n\r\n[是]  所有邮件均用选择的文本内容作为正文(关键字将自动替换)!\r\n[否]  仅当前邮件使用选择的文本内容作为正文!", MsgBoxStyle.YesNo, "请选择正文的导入方式") == MsgBoxResult.Yes)
                                 {
                                     Microsoft.Office.Interop.Excel.Range bodyRange = (Microsoft.Office.Interop.Excel.Range)sheet.Range[sheet.Cells[3, Target.Column], sheet.Cells[lastRow, Target.Column]];
                                     bodyRange.FormulaR1C1 = "=\"" + path + Strings.Replace(file, Conversions.ToString(values.GetValue(Target.Row - 2, 1)), "\"&RC[" + Conversions.ToString(1 - Target.Column) + "]&\"", 1, -1, CompareMethod.Binary) + "\"";
@@ -174,7 +174,7 @@ namespace ExcelMailer
                         path2 = Conversions.ToString(Interaction.IIf(!(Operators.CompareString(Strings.Right(path2, 1), @"\", false) == 0), path2 + @"\", path2));
                         if (lastRow > 3)
                         {
-                            if (Conversions.ToBoolean(Interaction.MsgBox("是否将邮件附件设置扩展到整个邮件方案中?\r\n\r\n[是]  所有邮件附件均用此设置(关键字将自动替换)!\r\n[否]  仅当前邮件附件均用此设置!", MsgBoxStyle.YesNo, "请选择附件路径的导入方式") == MsgBoxResult.Yes & lastRow > 3))
+                            if (Interaction.MsgBox("是否将邮件附件设置扩展到整个邮件方案中?\r\n\r\n[是]  所有邮件附件均用此设置(关键字将自动替换)!\r\n[否]  仅当前邮件附件均用此设置!", MsgBoxStyle.YesNo, "请选择附件路径的导入方式") == MsgBoxResult.Yes & lastRow > 3)
                             {
                                 Microsoft.Office.Interop.Excel.Range attachmentRange = (Microsoft.Office.Interop.Excel.Range)sheet.Range[sheet.Cells[3, Target.Column], sheet.Cells[lastRow, Target.Column]];
                                 attachmentRange.FormulaR1C1 = "=\"" + path2 + Strings.Replace(file2, Conversions.ToString(values.GetValue(Target.Row - 2, 1)), "\"&RC[" + Conversions.ToString(1 - Target.Column) + "]&\"", 1, -1, CompareMethod.Binary) + "\"";

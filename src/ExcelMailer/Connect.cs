@@ -82,30 +82,30 @@ namespace ExcelMailer
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                Microsoft.Office.Interop.Excel.AppEvents_SheetActivateEventHandler obj = ExcelApp_SheetActivate;
-                Microsoft.Office.Interop.Excel.AppEvents_SheetBeforeDoubleClickEventHandler obj2 = ExcelApp_SheetBeforeDoubleClick;
-                Microsoft.Office.Interop.Excel.AppEvents_SheetChangeEventHandler obj3 = ExcelApp_SheetChange;
-                Microsoft.Office.Interop.Excel.AppEvents_WorkbookBeforeCloseEventHandler obj4 = ExcelApp_WorkbookBeforeClose;
-                Microsoft.Office.Interop.Excel.AppEvents_WorkbookBeforeSaveEventHandler obj5 = ExcelApp_WorkbookBeforeSave;
-                Microsoft.Office.Interop.Excel.AppEvents_WorkbookOpenEventHandler obj6 = ExcelApp_WorkbookOpen;
+                Microsoft.Office.Interop.Excel.AppEvents_SheetActivateEventHandler sheetActivateHandler = ExcelApp_SheetActivate;
+                Microsoft.Office.Interop.Excel.AppEvents_SheetBeforeDoubleClickEventHandler sheetBeforeDoubleClickHandler = ExcelApp_SheetBeforeDoubleClick;
+                Microsoft.Office.Interop.Excel.AppEvents_SheetChangeEventHandler sheetChangeHandler = ExcelApp_SheetChange;
+                Microsoft.Office.Interop.Excel.AppEvents_WorkbookBeforeCloseEventHandler workbookBeforeCloseHandler = ExcelApp_WorkbookBeforeClose;
+                Microsoft.Office.Interop.Excel.AppEvents_WorkbookBeforeSaveEventHandler workbookBeforeSaveHandler = ExcelApp_WorkbookBeforeSave;
+                Microsoft.Office.Interop.Excel.AppEvents_WorkbookOpenEventHandler workbookOpenHandler = ExcelApp_WorkbookOpen;
                 if (_ExcelApp != null)
                 {
-                    _ExcelApp.SheetActivate -= obj;
-                    _ExcelApp.SheetBeforeDoubleClick -= obj2;
-                    _ExcelApp.SheetChange -= obj3;
-                    _ExcelApp.WorkbookBeforeClose -= obj4;
-                    _ExcelApp.WorkbookBeforeSave -= obj5;
-                    _ExcelApp.WorkbookOpen -= obj6;
+                    _ExcelApp.SheetActivate -= sheetActivateHandler;
+                    _ExcelApp.SheetBeforeDoubleClick -= sheetBeforeDoubleClickHandler;
+                    _ExcelApp.SheetChange -= sheetChangeHandler;
+                    _ExcelApp.WorkbookBeforeClose -= workbookBeforeCloseHandler;
+                    _ExcelApp.WorkbookBeforeSave -= workbookBeforeSaveHandler;
+                    _ExcelApp.WorkbookOpen -= workbookOpenHandler;
                 }
                 _ExcelApp = value;
                 if (_ExcelApp != null)
                 {
-                    _ExcelApp.SheetActivate += obj;
-                    _ExcelApp.SheetBeforeDoubleClick += obj2;
-                    _ExcelApp.SheetChange += obj3;
-                    _ExcelApp.WorkbookBeforeClose += obj4;
-                    _ExcelApp.WorkbookBeforeSave += obj5;
-                    _ExcelApp.WorkbookOpen += obj6;
+                    _ExcelApp.SheetActivate += sheetActivateHandler;
+                    _ExcelApp.SheetBeforeDoubleClick += sheetBeforeDoubleClickHandler;
+                    _ExcelApp.SheetChange += sheetChangeHandler;
+                    _ExcelApp.WorkbookBeforeClose += workbookBeforeCloseHandler;
+                    _ExcelApp.WorkbookBeforeSave += workbookBeforeSaveHandler;
+                    _ExcelApp.WorkbookOpen += workbookOpenHandler;
                 }
             }
         }
