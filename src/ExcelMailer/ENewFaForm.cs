@@ -20,9 +20,8 @@ namespace ExcelMailer
 
 		private void NewFaForm_KeyDown(System.Object sender, KeyEventArgs e)
 		{
-			// 27 is the Escape key. This works for any focused control only because Load sets
-			// KeyPreview.
-			if (e.KeyValue == 27)
+			// This works for any focused control only because Load sets KeyPreview.
+			if (e.KeyValue == (int)Keys.Escape)
 			{
 				Close();
 			}

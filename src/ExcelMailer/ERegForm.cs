@@ -1291,8 +1291,8 @@ namespace ExcelMailer
         }
         private void ERegForm_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key value 27 is Escape. It closes the dialog from any panel.
-            if (e.KeyValue == 27)
+            // Escape closes the dialog from any panel.
+            if (e.KeyValue == (int)Keys.Escape)
             {
                 this.Close();
             }

@@ -895,10 +895,9 @@ namespace ExcelMailer
             // never attempted when it is closed.
             if (BaseCode.IsFwkOpen())
             {
-                // Late-bound set of the sheet's Visible property. In Excel, -1 is the visible
-                // state, so the server configuration sheet is shown while the built-in engine is
-                // chosen.
-                NewLateBinding.LateSetComplex(BaseCode.Fwk.Sheets["邮件服务器配置"], null, "Visible", new object[] { -1 }, null, null, false, true);
+                // Late-bound set of the sheet's Visible property: the server configuration sheet
+                // is shown while the built-in engine is chosen.
+                NewLateBinding.LateSetComplex(BaseCode.Fwk.Sheets["邮件服务器配置"], null, "Visible", new object[] { Microsoft.Office.Interop.Excel.XlSheetVisibility.xlSheetVisible }, null, null, false, true);
             }
         }
 
@@ -908,9 +907,8 @@ namespace ExcelMailer
             Connect.myRibbon.Invalidate();
             if (BaseCode.IsFwkOpen())
             {
-                // Sets Visible to 2 on the same sheet while Outlook is chosen. The value differs
-                // from the -1 used by RadioButton1_CheckedChanged.
-                NewLateBinding.LateSetComplex(BaseCode.Fwk.Sheets["邮件服务器配置"], null, "Visible", new object[] { 2 }, null, null, false, true);
+                // The same sheet is very hidden while Outlook is chosen.
+                NewLateBinding.LateSetComplex(BaseCode.Fwk.Sheets["邮件服务器配置"], null, "Visible", new object[] { Microsoft.Office.Interop.Excel.XlSheetVisibility.xlSheetVeryHidden }, null, null, false, true);
             }
         }
     }

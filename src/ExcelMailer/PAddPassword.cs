@@ -112,9 +112,8 @@ namespace ExcelMailer
 
         private void PAddPassword_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            // Character code 27 is Escape. Because KeyPreview is on, the form sees the key even
-            // when a child control has focus.
-            if (Strings.Asc(e.KeyChar) == 27)
+            // Because KeyPreview is on, the form sees Escape even when a child control has focus.
+            if (Strings.Asc(e.KeyChar) == (int)System.Windows.Forms.Keys.Escape)
                 this.Close();
         }
 

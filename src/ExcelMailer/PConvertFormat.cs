@@ -136,9 +136,8 @@ namespace ExcelMailer
 
 		private void PConvertFormat_KeyPress(System.Object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			// Character code 27 is Escape; KeyPreview lets the form see it before any focused
-			// control.
-			if (Strings.Asc(e.KeyChar) == 27)
+			// KeyPreview lets the form see Escape before any focused control.
+			if (Strings.Asc(e.KeyChar) == (int)Keys.Escape)
 			{
 				Close();
 			}

@@ -1415,9 +1415,8 @@ namespace ExcelMailer
 
         private void PDataMerge_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // Key code 27 is Escape. KeyPreview lets the form see it before the focused control
-            // does.
-            if (e.KeyValue == 27)
+            // KeyPreview lets the form see Escape before the focused control does.
+            if (e.KeyValue == (int)System.Windows.Forms.Keys.Escape)
             {
                 Close();
             }
