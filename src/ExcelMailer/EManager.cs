@@ -389,24 +389,23 @@ namespace ExcelMailer
             }
             catch (Exception ex)
             {
-                var EndProject = ex;
                 Visible = true;
-                Interaction.MsgBox(EndProject.Message, MsgBoxStyle.Information, "提示");
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Information, "提示");
             }
         }
 
         private void Button3_Click(object sender, EventArgs e)
         {
             if (ListView1.SelectedItems.Count != 1) return;
-            var v_ZAName = ListView1.SelectedItems[0].Text;
+            var schemeName = ListView1.SelectedItems[0].Text;
             ListViewItem ListViewItem;
-            string oldFile = BaseCode.GetRegValue("DataDir") + "邮件方案\\" + v_ZAName + ".emr";
-            string newFile = BaseCode.GetRegValue("DataDir") + "邮件方案\\" + v_ZAName + " - 副本.emr";
+            string oldFile = BaseCode.GetRegValue("DataDir") + "邮件方案\\" + schemeName + ".emr";
+            string newFile = BaseCode.GetRegValue("DataDir") + "邮件方案\\" + schemeName + " - 副本.emr";
             if (System.IO.File.Exists(newFile))
             {
                 foreach (ListViewItem _ListViewItem in ListView1.Items)
                 {
-                    if (_ListViewItem.Text == (v_ZAName + " - 副本"))
+                    if (_ListViewItem.Text == (schemeName + " - 副本"))
                     {
                         _ListViewItem.Selected = true;
                     }
@@ -420,7 +419,7 @@ namespace ExcelMailer
             }
             System.IO.File.Copy(oldFile, newFile);
             FileInfo FileInfo = Microsoft.VisualBasic.FileIO.FileSystem.GetFileInfo(newFile);
-            ListViewItem = ListView1.Items.Add(v_ZAName + " - 副本");
+            ListViewItem = ListView1.Items.Add(schemeName + " - 副本");
             ListViewItem.ImageIndex = 0;
             ListViewItem.SubItems.Add(Strings.FormatDateTime(FileInfo.CreationTime, global::Microsoft.VisualBasic.DateFormat.LongDate));
             ListViewItem.SubItems.Add(Strings.FormatDateTime(FileInfo.LastWriteTime, global::Microsoft.VisualBasic.DateFormat.LongDate));
@@ -490,9 +489,8 @@ namespace ExcelMailer
             }
             catch (Exception ex)
             {
-                var EndProject = ex;
                 Visible = true;
-                Interaction.MsgBox(EndProject.Message, MsgBoxStyle.Information, "提示");
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Information, "提示");
             }
         }
 
@@ -503,7 +501,6 @@ namespace ExcelMailer
 
         private void ListView1_ColumnClick(object sender, ColumnClickEventArgs e)
         {
-            ListViewSorter Sorter;
             bool Asc;
             if (ListView1.Sorting == SortOrder.Ascending)
             {
@@ -516,7 +513,6 @@ namespace ExcelMailer
                 ListView1.Sorting = SortOrder.Ascending;
             }
 
-            Sorter = new ListViewSorter(e.Column, Asc);
             ListView1.ListViewItemSorter = new ListViewSorter(e.Column, Asc);
             ListView1.Sort();
         }

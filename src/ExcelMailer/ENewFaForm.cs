@@ -110,7 +110,7 @@ namespace ExcelMailer
 						// This adds the second sheet. Sheets[1] and Sheets[2] are used below as
 						// the sender sheet and the message sheet.
 						wk.Sheets.Add();
-						((Excel._Workbook)wk).SaveAs(strPath, Excel.XlFileFormat.xlOpenXMLWorkbook, "ExcelMailer", System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, Excel.XlSaveAsAccessMode.xlNoChange, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+						wk.SaveAs(strPath, Excel.XlFileFormat.xlOpenXMLWorkbook, "ExcelMailer", System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, Excel.XlSaveAsAccessMode.xlNoChange, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
 						// The SaveAs above stores the file in xlsx format under the .emr name,
 						// with "ExcelMailer" as the open password. BaseCode.Fwk is set only after
 						// the save succeeds.

@@ -714,16 +714,16 @@ namespace ExcelMailer
         {
             string DataPath;
 
-            var _with1 = new FolderBrowserDialog();
-            _with1.ShowNewFolderButton = true;
-            _with1.Description = "请选择用来保存数据文件的文件夹";
+            var dialog = new FolderBrowserDialog();
+            dialog.ShowNewFolderButton = true;
+            dialog.Description = "请选择用来保存数据文件的文件夹";
 
-            if ((_with1.ShowDialog() == DialogResult.OK))
+            if ((dialog.ShowDialog() == DialogResult.OK))
             {
                 // Appends a backslash only when the chosen path lacks one, then adds the data
                 // subfolder. For example, "D:\Mail" becomes "D:\Mail\数据文件\", and "D:\" becomes
                 // "D:\数据文件\".
-                DataPath = Conversions.ToString(Operators.ConcatenateObject(Interaction.IIf(Operators.CompareString(Strings.Right(_with1.SelectedPath, 1), @"\", false) != 0, _with1.SelectedPath + @"\", _with1.SelectedPath), @"数据文件\"));
+                DataPath = Conversions.ToString(Operators.ConcatenateObject(Interaction.IIf(Operators.CompareString(Strings.Right(dialog.SelectedPath, 1), @"\", false) != 0, dialog.SelectedPath + @"\", dialog.SelectedPath), @"数据文件\"));
                 DirTb.Text = DataPath;
                 // The registry value is written before the folder is created, so it is stored even
                 // if creation later fails.

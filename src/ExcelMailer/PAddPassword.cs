@@ -41,31 +41,31 @@ namespace ExcelMailer
                 // This output subfolder sits inside the chosen folder and is only used when the
                 // original files are not overwritten. The file scan below looks at the top
                 // directory only, so copies saved here are never picked up as input.
-                string J = @s + "加密工作簿\\";
+                string J = s + "加密工作簿\\";
                 if (this.CheckBox1.Checked == false && Directory.Exists(J) == false)
                     FileSystem.MkDir(J);
                 // The pattern "*.xls*" matches .xls, .xlsx, .xlsm and other extensions starting
                 // with .xls.
-                string[] aaa = Directory.GetFiles(s, "*.xls*", SearchOption.TopDirectoryOnly);
+                string[] files = Directory.GetFiles(s, "*.xls*", SearchOption.TopDirectoryOnly);
                 // UBound returns the last index, which is -1 for an empty folder, so the loop body
                 // then never runs.
-                int D = Information.UBound(aaa, 1);
+                int D = Information.UBound(files, 1);
 
                 for (int i = 0; i <= D; i++)
                 {
-                    BaseCode.ExcelMailerApp.StatusBar = "总计" + (Information.UBound(aaa, 1) + 1) + "个文档需要加密，当前正在加密第" + (i + 1) + "个文档。已加密" + i + "个文档，完成进度" + Strings.Format((double)i / (Information.UBound(aaa, 1) + 1), "0%");
+                    BaseCode.ExcelMailerApp.StatusBar = "总计" + (Information.UBound(files, 1) + 1) + "个文档需要加密，当前正在加密第" + (i + 1) + "个文档。已加密" + i + "个文档，完成进度" + Strings.Format((double)i / (Information.UBound(files, 1) + 1), "0%");
                     // Keep the current path so the catch block can name the file that failed.
-                    t = aaa[i];
-                    Workbook a = BaseCode.ExcelMailerApp.Workbooks.Open(aaa[i], false, false);
+                    t = files[i];
+                    Workbook workbook = BaseCode.ExcelMailerApp.Workbooks.Open(files[i], false, false);
 
 
                     // If the sheet index is greater than the workbook's sheet count, neither
                     // branch sets a password. That workbook is still saved or copied as it is.
                     if (this.RadioButton1.Checked == true)
-                        a.Password = this.TextBox1.Text;
-                    else if (Conversions.ToDouble(this.ComboBox1.Text) <= a.Sheets.Count)
+                        workbook.Password = this.TextBox1.Text;
+                    else if (Conversions.ToDouble(this.ComboBox1.Text) <= workbook.Sheets.Count)
                     {
-                        object sheet = a.Sheets[Conversion.Val(this.ComboBox1.Text)];
+                        object sheet = workbook.Sheets[Conversion.Val(this.ComboBox1.Text)];
                         // Val reads only the leading digits, so a column item like "3(C)" gives 3.
                         object cell = NewLateBinding.LateGet(sheet, null, "Cells", new object[] { Conversion.Val(this.ComboBox2.Text), Conversion.Val(this.ComboBox3.Text) }, null, null, null);
                         string L = Conversions.ToString(NewLateBinding.LateGet(cell, null, "Value", new object[0], null, null, null));
@@ -75,10 +75,10 @@ namespace ExcelMailer
                         // whole text is returned.
                         if (StringType.StrCmp(this.ComboBox5.Text, "全部", false) == 0)
                         {
-                            a.Password = L;
+                            workbook.Password = L;
                         }
                         else
-                            a.Password = Conversions.ToString(Interaction.IIf(StringType.StrCmp(this.ComboBox4.Text, "左向右", false) == 0, Strings.Left(L, (int)System.Math.Round(Conversion.Val(this.ComboBox5.Text))), Strings.Right(L, (int)System.Math.Round(Conversion.Val(this.ComboBox5.Text)))));
+                            workbook.Password = Conversions.ToString(Interaction.IIf(StringType.StrCmp(this.ComboBox4.Text, "左向右", false) == 0, Strings.Left(L, (int)System.Math.Round(Conversion.Val(this.ComboBox5.Text))), Strings.Right(L, (int)System.Math.Round(Conversion.Val(this.ComboBox5.Text)))));
                     }
 
 
@@ -86,13 +86,13 @@ namespace ExcelMailer
                     // are turned back on right after the save.
                     BaseCode.ExcelMailerApp.DisplayAlerts = false;
                     if (this.CheckBox1.Checked == true)
-                        a.Save();
+                        workbook.Save();
                     else
-                        a.SaveCopyAs(J + a.Name);
+                        workbook.SaveCopyAs(J + workbook.Name);
                     BaseCode.ExcelMailerApp.DisplayAlerts = true;
                     // The workbook is closed with false because its changes were already written
                     // by Save or SaveCopyAs.
-                    a.Close(false);
+                    workbook.Close(false);
                 }
                 // Setting StatusBar to false hands the status bar back to Excel.
                 BaseCode.ExcelMailerApp.StatusBar = false;

@@ -12,14 +12,14 @@ namespace ExcelMailer
 		{
 			string myPath;
 
-			var _with1 = new FolderBrowserDialog();
-			_with1.ShowNewFolderButton = true;
-			_with1.Description = "请选择文档所在的文件夹";
-			if (_with1.ShowDialog() == DialogResult.OK)
+			var dialog = new FolderBrowserDialog();
+			dialog.ShowNewFolderButton = true;
+			dialog.Description = "请选择文档所在的文件夹";
+			if (dialog.ShowDialog() == DialogResult.OK)
 			{
 				// A trailing backslash is ensured so the result folder and file names can be
 				// appended directly.
-				myPath = Convert.ToString(Interaction.IIf(Operators.CompareString(Strings.Right(_with1.SelectedPath, 1), "\\", false) != 0, _with1.SelectedPath + "\\", _with1.SelectedPath));
+				myPath = Convert.ToString(Interaction.IIf(Operators.CompareString(Strings.Right(dialog.SelectedPath, 1), "\\", false) != 0, dialog.SelectedPath + "\\", dialog.SelectedPath));
 				TextBox1.Text = myPath;
 			}
 		}
@@ -63,10 +63,9 @@ namespace ExcelMailer
 				Num = Information.UBound(FPath) + 1;
 				for (i = 0; i <= Num - 1; i++)
 				{
-					var _with2 = BaseCode.ExcelMailerApp;
 					// Progress counts files finished before this one, so with 4 files the third
 					// shows 50% and 100% is never displayed.
-					_with2.StatusBar = string.Concat("总计", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Num), "个文档需要转换，当前第", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(i + 1), "个，完成进度：", Microsoft.VisualBasic.Strings.Format((double)i / (double)Num, "0%"));
+					BaseCode.ExcelMailerApp.StatusBar = string.Concat("总计", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(Num), "个文档需要转换，当前第", Microsoft.VisualBasic.CompilerServices.Conversions.ToString(i + 1), "个，完成进度：", Microsoft.VisualBasic.Strings.Format((double)i / (double)Num, "0%"));
 					MyWorkbook = null;
 					try
 					{
@@ -74,19 +73,19 @@ namespace ExcelMailer
 						MyFileName = System.IO.Path.GetFileNameWithoutExtension(MyWorkbook.Name);
 						if (RadioButton1.Checked)
 						{
-							((Microsoft.Office.Interop.Excel._Workbook)MyWorkbook).SaveAs(myNewPath + MyFileName + ".xlsx", Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook);
+							MyWorkbook.SaveAs(myNewPath + MyFileName + ".xlsx", Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbook);
 						}
 						if (RadioButton2.Checked)
 						{
-							((Microsoft.Office.Interop.Excel._Workbook)MyWorkbook).SaveAs(myNewPath + MyFileName + ".xlsm", Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbookMacroEnabled);
+							MyWorkbook.SaveAs(myNewPath + MyFileName + ".xlsm", Microsoft.Office.Interop.Excel.XlFileFormat.xlOpenXMLWorkbookMacroEnabled);
 						}
 						if (RadioButton3.Checked)
 						{
-							((Microsoft.Office.Interop.Excel._Workbook)MyWorkbook).SaveAs(myNewPath + MyFileName + ".xls", Microsoft.Office.Interop.Excel.XlFileFormat.xlExcel8);
+							MyWorkbook.SaveAs(myNewPath + MyFileName + ".xls", Microsoft.Office.Interop.Excel.XlFileFormat.xlExcel8);
 						}
 						if (RadioButton4.Checked)
 						{
-							((Microsoft.Office.Interop.Excel._Workbook)MyWorkbook).SaveAs(myNewPath + MyFileName + ".xlsb", Microsoft.Office.Interop.Excel.XlFileFormat.xlExcel12);
+							MyWorkbook.SaveAs(myNewPath + MyFileName + ".xlsb", Microsoft.Office.Interop.Excel.XlFileFormat.xlExcel12);
 						}
 					}
 					finally
@@ -98,12 +97,10 @@ namespace ExcelMailer
 						{
 							try
 							{
-								((Microsoft.Office.Interop.Excel._Workbook)MyWorkbook).Close(false);
+								MyWorkbook.Close(false);
 							}
-							catch (Exception ex)
+							catch (Exception)
 							{
-								Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-								Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
 							}
 							// Only a COM object holds a reference to release; any other throws here.
 							if (System.Runtime.InteropServices.Marshal.IsComObject(MyWorkbook))
@@ -119,10 +116,7 @@ namespace ExcelMailer
 			}
 			catch (Exception ex)
 			{
-				Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
-				var e1 = ex;
-				Interaction.MsgBox(e1.Message, MsgBoxStyle.Information, "提示");
-				Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+				Interaction.MsgBox(ex.Message, MsgBoxStyle.Information, "提示");
 			}
 			finally
 			{

@@ -493,7 +493,7 @@ namespace ExcelMailer
 					// columns. For example 3 columns selects column 4.
 					NewLateBinding.LateCall(NewLateBinding.LateGet(BaseCode.ExcelMailerApp.ActiveWorkbook.Sheets[item.ToString()], null, "Columns", new object[1]
 					{
-						checked(this.ComboBox2.SelectedIndex + 1)
+						this.ComboBox2.SelectedIndex + 1
 					}, null, null, null), null, "Select", new object[0], null, null, null, true);
 				}
 				else if (this.ComboBox2.SelectedIndex == 0)
@@ -502,7 +502,7 @@ namespace ExcelMailer
 					// selects row 2.
 					NewLateBinding.LateCall(NewLateBinding.LateGet(BaseCode.ExcelMailerApp.ActiveWorkbook.Sheets[item.ToString()], null, "Rows", new object[1]
 					{
-						checked(this.ComboBox1.SelectedIndex + 1)
+						this.ComboBox1.SelectedIndex + 1
 					}, null, null, null), null, "Select", new object[0], null, null, null, true);
 				}
 				else
@@ -511,8 +511,8 @@ namespace ExcelMailer
 					// e.g. 2 rows and 3 columns selects cell (3, 4).
 					NewLateBinding.LateCall(NewLateBinding.LateGet(BaseCode.ExcelMailerApp.ActiveWorkbook.Sheets[item.ToString()], null, "Cells", new object[2]
 					{
-						checked(this.ComboBox1.SelectedIndex + 1),
-						checked(this.ComboBox2.SelectedIndex + 1)
+						this.ComboBox1.SelectedIndex + 1,
+						this.ComboBox2.SelectedIndex + 1
 					}, null, null, null), null, "Select", new object[0], null, null, null, true);
 				}
 				BaseCode.ExcelMailerApp.ActiveWindow.FreezePanes = true;
@@ -544,7 +544,7 @@ namespace ExcelMailer
 			{
 				this.ComboBox1.Items.Add(number);
 				this.ComboBox2.Items.Add(number);
-				checked { number++; }
+				number++;
 			}
 			while (number <= 20);
 			// The default is one frozen row and no frozen columns.
@@ -592,8 +592,8 @@ namespace ExcelMailer
 			if (this.RadioButton1.Checked)
 			{
 				// With an empty list this is -1 and the loop body never runs.
-				int lastIndex = checked(this.CheckedListBox1.Items.Count - 1);
-				for (int index = 0; index <= lastIndex; index = checked(index + 1))
+				int lastIndex = this.CheckedListBox1.Items.Count - 1;
+				for (int index = 0; index <= lastIndex; index++)
 				{
 					this.CheckedListBox1.SetItemChecked(index, true);
 				}
@@ -607,8 +607,8 @@ namespace ExcelMailer
 			this.CheckedListBox1.SelectedIndex = -1;
 			if (this.RadioButton2.Checked)
 			{
-				int lastIndex = checked(this.CheckedListBox1.Items.Count - 1);
-				for (int index = 0; index <= lastIndex; index = checked(index + 1))
+				int lastIndex = this.CheckedListBox1.Items.Count - 1;
+				for (int index = 0; index <= lastIndex; index++)
 				{
 					// Each item's tick is inverted one by one, so items ticked by hand since the
 					// last shortcut are inverted as well.
@@ -630,8 +630,8 @@ namespace ExcelMailer
 			this.CheckedListBox1.SelectedIndex = -1;
 			if (this.RadioButton3.Checked)
 			{
-				int lastIndex = checked(this.CheckedListBox1.Items.Count - 1);
-				for (int index = 0; index <= lastIndex; index = checked(index + 1))
+				int lastIndex = this.CheckedListBox1.Items.Count - 1;
+				for (int index = 0; index <= lastIndex; index++)
 				{
 					this.CheckedListBox1.SetItemChecked(index, false);
 				}
