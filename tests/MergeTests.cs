@@ -7,7 +7,7 @@ using Xunit;
 
 namespace ExcelMailer.Tests
 {
-    // J10: data merge, in its three modes.
+    // Data merge, in its three modes.
     public class MergeTests
     {
         // Two workbooks with a header row, and a CSV file beside them.

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace ExcelMailer.Tests
 {
-    // J6: the licence and registration dialog, against MariaDB and an SMTP listener on this machine.
+    // The licence and registration dialog, against MariaDB and an SMTP listener on this machine.
     public class RegistrationTests
     {
         // 授权信息, once its licence check has run.

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace ExcelMailer.Tests
 {
-    // J1, J2 and J12: the add-in as Excel starts it, its option check boxes and the sheet index.
+    // The add-in as Excel starts it, its option check boxes and the sheet index.
     public class RibbonTests
     {
         [Fact]

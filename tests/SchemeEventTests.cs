@@ -7,7 +7,7 @@ using Xunit;
 
 namespace ExcelMailer.Tests
 {
-    // J7: what the add-in does on an open scheme's sheets, double-clicked and typed into on the host
+    // What the add-in does on an open scheme's sheets, double-clicked and typed into on the host
     // window's grid.
     public class SchemeEventTests
     {

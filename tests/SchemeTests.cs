@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ExcelMailer.Tests
 {
-    // J3 and J4: making a mail scheme, and managing the schemes in the data folder.
+    // Making a mail scheme, and managing the schemes in the data folder.
     public class SchemeTests
     {
         // 新建方案 with a name typed into the form, as the ribbon starts it.

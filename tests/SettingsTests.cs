@@ -5,7 +5,7 @@ using Xunit;
 
 namespace ExcelMailer.Tests
 {
-    // J5: the settings form.
+    // The settings form.
     public class SettingsTests
     {
         static EsetForm Open(Host host)

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ExcelMailer.Tests
 {
-    // J8 to J11: the workbook tools.
+    // The workbook tools.
     public class ToolTests
     {
         static bool OpensWith(Host host, string file, string password)
