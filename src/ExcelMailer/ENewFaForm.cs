@@ -127,7 +127,7 @@ namespace ExcelMailer
 						// UBound(cs1, 1) + 1 = 9, so the sender sheet spans columns A to I.
 						B.Range[B.Cells[1, 1], B.Cells[1, Information.UBound(cs1, 1) + 1]].HorizontalAlignment = XlHAlign.xlHAlignCenterAcrossSelection;
 						B.Range[B.Cells[2, 1], B.Cells[2, Information.UBound(cs1, 1) + 1]].HorizontalAlignment = 3;
-						for (int i = 0, loopTo = Information.UBound(cs1, 1); i <= loopTo; i++)
+						for (int i = 0; i <= Information.UBound(cs1, 1); i++)
 						{
 							B.Cells[2, i + 1].Value = cs1[i];
 							B.Cells[2, i + 1].Font.ColorIndex = 2;
@@ -236,7 +236,7 @@ namespace ExcelMailer
 						B.Cells.Font.Size = 10;
 						B.Cells.Font.Name = "微软雅黑";
 						// cs has 22 headers, so UBound is 21 and the message sheet spans A to V.
-						for (int i = 0, loopTo1 = Information.UBound(cs); i <= loopTo1; i++)
+						for (int i = 0; i <= Information.UBound(cs); i++)
 						{
 							B.Cells[2, i + 1].Value = cs[i];
 							B.Cells[2, i + 1].Font.ColorIndex = 2;

@@ -1486,8 +1486,7 @@ namespace ExcelMailer
                 thisweek = Directory.GetFiles(DataPath, "*.xls*", SearchOption.TopDirectoryOnly);
                 DataFileName = "";
                 int item;
-                var loopTo = thisweek.Length - 1;
-                for (item = 0; item <= loopTo; item++)
+                for (item = 0; item <= thisweek.Length - 1; item++)
                 {
                     DataFileName = Strings.Split(thisweek[item], @"\", -1, CompareMethod.Binary)[Information.UBound(Strings.Split(thisweek[item], @"\", -1, CompareMethod.Binary), 1)];
                     ListBox1.Items.Add(DataFileName);
@@ -1497,8 +1496,7 @@ namespace ExcelMailer
                 {
                     DataFileNames = Directory.GetFiles(DataPath, "*.csv", SearchOption.TopDirectoryOnly);
                     DataFileName = "";
-                    var loopTo1 = DataFileNames.Length - 1;
-                    for (item = 0; item <= loopTo1; item++)
+                    for (item = 0; item <= DataFileNames.Length - 1; item++)
                     {
                         DataFileName = Strings.Split(DataFileNames[item], @"\", -1, CompareMethod.Binary)[Information.UBound(Strings.Split(DataFileNames[item], @"\", -1, CompareMethod.Binary), 1)];
                         ListBox1.Items.Add(DataFileName);
@@ -1518,8 +1516,7 @@ namespace ExcelMailer
             ComboBox1.Items.Add("倒数");
             ComboBox3.Items.Add("0(无表头)");
             int Ino;
-            var loopTo = 256;
-            for (Ino = 1; Ino <= loopTo; Ino++)
+            for (Ino = 1; Ino <= 256; Ino++)
             {
                 ComboBox2.Items.Add(Ino);
                 ComboBox3.Items.Add(Ino);
@@ -1540,8 +1537,7 @@ namespace ExcelMailer
             ComboBox4.Items.Add("0(自检测)");
             int Ino, creatN;
             creatN = ComboBox3.SelectedIndex + 2;
-            var loopTo = ComboBox3.SelectedIndex + 1000;
-            for (Ino = creatN; Ino <= loopTo; Ino++)
+            for (Ino = creatN; Ino <= ComboBox3.SelectedIndex + 1000; Ino++)
             {
                 ComboBox4.Items.Add(Ino);
             }
@@ -1635,8 +1631,7 @@ namespace ExcelMailer
                 if (SListBox.SelectedItems.Count == 0)
                 {
                     ino = 0;
-                    var loopTo = SListBox.Items.Count - 1;
-                    while (ino <= loopTo)
+                    while (ino <= SListBox.Items.Count - 1)
                     {
                         TListBox.Items.Add(SListBox.Items[ino]);
                         ino = ino + 1;
@@ -1645,8 +1640,7 @@ namespace ExcelMailer
                 else
                 {
                     ino = 0;
-                    var loopTo1 = SListBox.Items.Count - 1;
-                    while (ino <= loopTo1)
+                    while (ino <= SListBox.Items.Count - 1)
                     {
                         if (SListBox.GetSelected(ino))
                             TListBox.Items.Add(SListBox.Items[ino]);
@@ -1698,8 +1692,7 @@ namespace ExcelMailer
             if (ListBox1.Items.Count > 0)
             {
                 ino = 0;
-                var loopTo = ListBox1.Items.Count - 1;
-                while (ino <= loopTo)
+                while (ino <= ListBox1.Items.Count - 1)
                 {
                     Source = ListBox1.Items[ino].ToString();
                     if (Strings.InStr(Source, TextBox1.Text, CompareMethod.Text) > 0)
@@ -1712,8 +1705,7 @@ namespace ExcelMailer
             if (ListBox2.Items.Count > 0)
             {
                 ino = 0;
-                var loopTo1 = ListBox2.Items.Count - 1;
-                while (ino <= loopTo1)
+                while (ino <= ListBox2.Items.Count - 1)
                 {
                     Source = ListBox2.Items[ino].ToString();
                     if (Strings.InStr(Source, TextBox1.Text, CompareMethod.Text) > 0)
@@ -1801,8 +1793,7 @@ namespace ExcelMailer
                     NewLateBinding.LateSetComplex(WbT.Sheets[1], null, "Name", new object[] { "合并结果" }, null, null, false, true);
                     WsC = (Worksheet)WbT.Sheets[1];
                     int Ino;
-                    var loopTo = ListBox2.Items.Count - 1;
-                    for (Ino = 0; Ino <= loopTo; Ino++)
+                    for (Ino = 0; Ino <= ListBox2.Items.Count - 1; Ino++)
                     {
                         BaseCode.ExcelMailerApp.StatusBar = "正在合并第" + (Ino + 1).ToString() + "个项目，总计需要合并" + ListBox2.Items.Count.ToString() + "个项目。已完成" + Ino.ToString() + "个项目，完成进度：" + Strings.Format(Ino / (double)ListBox2.Items.Count, "0%");
                         // Sheets are looked up by the names listed when the lists were filled. A
@@ -1930,8 +1921,7 @@ namespace ExcelMailer
                                     // from 1 to Sheets.Count is always free.
                                     if (SheetExsist(WbT, Conversions.ToString(NewLateBinding.LateGet(SheetN, null, "Name", new object[0], null, null, null))))
                                     {
-                                        var loopTo = WbT.Sheets.Count;
-                                        for (Dno = 1; Dno <= loopTo; Dno++)
+                                        for (Dno = 1; Dno <= WbT.Sheets.Count; Dno++)
                                         {
                                             if (!SheetExsist(WbT, Conversions.ToString(NewLateBinding.LateGet(SheetN, null, "Name", new object[0], null, null, null) +"(" + Dno.ToString() + ")")))
                                             {
@@ -2043,8 +2033,7 @@ namespace ExcelMailer
                                 SheetCopyToSheet(WsS, WsT, fromCol, fromRow, "[" + WbS.Name + "]", 0);
                                 if (SheetExsist(WbT, WsS.Name))
                                 {
-                                    var loopTo1 = WbT.Sheets.Count;
-                                    for (Dno = 1; Dno <= loopTo1; Dno++)
+                                    for (Dno = 1; Dno <= WbT.Sheets.Count; Dno++)
                                     {
                                         if (!SheetExsist(WbT, WsS.Name + "(" + Conversions.ToString(Dno) + ")"))
                                         {
