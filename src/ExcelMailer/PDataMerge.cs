@@ -1458,7 +1458,7 @@ namespace ExcelMailer
             string DataPath = TextBox3.Text;
             if (BaseCode.ExcelMailerApp.Workbooks.Count == 0)
                 return;
-            var Wb = (Workbook)BaseCode.ExcelMailerApp.ActiveWorkbook;
+            var Wb = BaseCode.ExcelMailerApp.ActiveWorkbook;
             ListBox1.Items.Clear();
             ListBox2.Items.Clear();
             string DataFileName = "";
@@ -1478,17 +1478,17 @@ namespace ExcelMailer
             }
             else if (Directory.Exists(DataPath))
             {
-                string[] thisweek;
+                string[] ExcelFileNames;
                 string[] DataFileNames;
                 // "*.xls*" covers the xls, xlsx, xlsm and xlsb extensions. Only the top folder is
                 // searched, and only the file name is listed, because the merge joins it back onto
                 // the folder path.
-                thisweek = Directory.GetFiles(DataPath, "*.xls*", SearchOption.TopDirectoryOnly);
+                ExcelFileNames = Directory.GetFiles(DataPath, "*.xls*", SearchOption.TopDirectoryOnly);
                 DataFileName = "";
                 int item;
-                for (item = 0; item <= thisweek.Length - 1; item++)
+                for (item = 0; item <= ExcelFileNames.Length - 1; item++)
                 {
-                    DataFileName = Strings.Split(thisweek[item], @"\", -1, CompareMethod.Binary)[Information.UBound(Strings.Split(thisweek[item], @"\", -1, CompareMethod.Binary), 1)];
+                    DataFileName = Strings.Split(ExcelFileNames[item], @"\", -1, CompareMethod.Binary)[Information.UBound(Strings.Split(ExcelFileNames[item], @"\", -1, CompareMethod.Binary), 1)];
                     ListBox1.Items.Add(DataFileName);
                 }
                 // CSV files are listed only when the box is ticked, after the Excel files.
@@ -1752,19 +1752,18 @@ namespace ExcelMailer
                 return;
             string DataPath = TextBox3.Text;
             Worksheet WsT;
-            int fromRow, fromCol;
+            int lastRow, firstRow;
             Worksheet WsC, WsS;
-            Workbook Wb = (Workbook)BaseCode.ExcelMailerApp.ActiveWorkbook;
+            Workbook Wb = BaseCode.ExcelMailerApp.ActiveWorkbook;
             WsS = null;
             WsC = null;
             WsT = null;
-            // Val reads the leading number of the header item, so "0(无表头)" gives 0. fromCol is the
-            // header's last row plus one, which is the first data row. Despite its name, it is
-            // passed as the first row to copy.
-            fromCol = (int)Round(Conversion.Val(ComboBox3.SelectedItem.ToString()) + 1d);
+            // Val reads the leading number of the header item, so "0(无表头)" gives 0. firstRow is the
+            // header's last row plus one, which is the first data row.
+            firstRow = (int)Round(Conversion.Val(ComboBox3.SelectedItem.ToString()) + 1d);
             // Val("0(自检测)") is 0, which SheetCopyToSheet takes as "detect the last row from the
             // used range".
-            fromRow = (int)Round(Conversion.Val(ComboBox4.SelectedItem.ToString()));
+            lastRow = (int)Round(Conversion.Val(ComboBox4.SelectedItem.ToString()));
             Workbook WbT;
             if (RadioButton3.Checked)
             {
@@ -1802,7 +1801,7 @@ namespace ExcelMailer
                         // Blank sheets are skipped so they add no empty rows. The tag column is
                         // used only when the add-source box is ticked.
                         if (!IsSheetBlank(WsS))
-                            SheetCopyToSheet(WsS, WsC, fromCol, fromRow, "", (int)Conversion.Val(Interaction.IIf(CheckBox3.Checked, 1, 0)));
+                            SheetCopyToSheet(WsS, WsC, firstRow, lastRow, "", (int)Conversion.Val(Interaction.IIf(CheckBox3.Checked, 1, 0)));
                     }
                     NewLateBinding.LateCall(WsC.Cells[1, 1], null, "Select", new object[0], null, null, null, true);
                     // Assigning false hands the status bar back to Excel's default text.
@@ -1815,9 +1814,9 @@ namespace ExcelMailer
                 // With no active workbook, or a structure-protected one, the results go into a
                 // newly added workbook instead.
                 if (Wb is null)
-                    Wb = (Workbook)BaseCode.ExcelMailerApp.Workbooks.Add(1);
+                    Wb = BaseCode.ExcelMailerApp.Workbooks.Add(1);
                 if (Wb.ProtectStructure)
-                    Wb = (Workbook)BaseCode.ExcelMailerApp.Workbooks.Add(1);
+                    Wb = BaseCode.ExcelMailerApp.Workbooks.Add(1);
                 BaseCode.ExcelMailerApp.DisplayAlerts = false;
                 // An empty Path means the workbook has never been saved. It is saved into a result
                 // subfolder under the data folder so the Save at the end has a file to write to.
@@ -1914,7 +1913,7 @@ namespace ExcelMailer
                                         // sheet, so the output keeps source order.
                                         WsT = (Worksheet)WbT.Worksheets.Add(Missing.Value, WbT.Worksheets[WbT.Worksheets.Count]);
                                     }
-                                    SheetCopyToSheet((Worksheet)SheetN, WsT, fromCol, fromRow, "[" + WbS.Name + "]", 0);
+                                    SheetCopyToSheet((Worksheet)SheetN, WsT, firstRow, lastRow, "[" + WbS.Name + "]", 0);
                                     // The target is renamed after the copy. If the source name is
                                     // taken, the first free "name(n)" is used. There are only
                                     // Sheets.Count names, one of them the bare name, so some n
@@ -1952,7 +1951,7 @@ namespace ExcelMailer
                                     // result sheet, tagged when the box is ticked.
                                     WsT = (Worksheet)WbT.Sheets["合并结果"];
                                     if (!IsSheetBlank((Worksheet)SheetN))
-                                        SheetCopyToSheet((Worksheet)SheetN, WsT, fromCol, fromRow, "[" + WbS.Name + "]", (int)Conversion.Val(Interaction.IIf(CheckBox3.Checked, 1, 0)));
+                                        SheetCopyToSheet((Worksheet)SheetN, WsT, firstRow, lastRow, "[" + WbS.Name + "]", (int)Conversion.Val(Interaction.IIf(CheckBox3.Checked, 1, 0)));
                                 }
                             }
                             else if (CheckBox3.Checked && RadioButton1.Checked)
@@ -2030,7 +2029,7 @@ namespace ExcelMailer
                                 {
                                     WsT = (Worksheet)WbT.Worksheets.Add(Missing.Value, WbT.Worksheets[WbT.Worksheets.Count]);
                                 }
-                                SheetCopyToSheet(WsS, WsT, fromCol, fromRow, "[" + WbS.Name + "]", 0);
+                                SheetCopyToSheet(WsS, WsT, firstRow, lastRow, "[" + WbS.Name + "]", 0);
                                 if (SheetExsist(WbT, WsS.Name))
                                 {
                                     for (Dno = 1; Dno <= WbT.Sheets.Count; Dno++)
@@ -2071,7 +2070,7 @@ namespace ExcelMailer
                         {
                             WsT = (Worksheet)WbT.Sheets["合并结果"];
                             if (!IsSheetBlank(WsS))
-                                SheetCopyToSheet(WsS, WsT, fromCol, fromRow, "[" + WbS.Name + "]", (int)Conversion.Val(Interaction.IIf(CheckBox3.Checked, 1, 0)));
+                                SheetCopyToSheet(WsS, WsT, firstRow, lastRow, "[" + WbS.Name + "]", (int)Conversion.Val(Interaction.IIf(CheckBox3.Checked, 1, 0)));
                         }
                     }
                     BaseCode.ExcelMailerApp.DisplayAlerts = false;
@@ -2173,8 +2172,7 @@ namespace ExcelMailer
             }
             catch (Exception ex)
             {
-                Exception Err = ex;
-                Interaction.MsgBox(Err.Message, MsgBoxStyle.Information, "异常错误");
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.Information, "异常错误");
             }
         }
 
