@@ -35,6 +35,7 @@ namespace ExcelStandIn
             set
             {
                 Ws.Visibility = value == Xl.XlSheetVisibility.xlSheetVisible ? XLWorksheetVisibility.Visible : value == Xl.XlSheetVisibility.xlSheetHidden ? XLWorksheetVisibility.Hidden : XLWorksheetVisibility.VeryHidden;
+                Book.App.Changed = true;
                 if (value == Xl.XlSheetVisibility.xlSheetVisible || Book.ActiveSheet != this) return;
                 // Hiding the active sheet activates the next visible one, or else the one before it.
                 Worksheet next = Book.All.Skip(Ws.Position).Concat(Book.All.Take(Ws.Position - 1).Reverse()).FirstOrDefault(s => s.Visible == Xl.XlSheetVisibility.xlSheetVisible);
