@@ -49,8 +49,8 @@ namespace ExcelMailer
         internal virtual CheckBox CheckBox1 { [MethodImpl(MethodImplOptions.Synchronized)] get { return _CheckBox1; } [MethodImpl(MethodImplOptions.Synchronized)] set { EventHandler _function0 = CheckBox1_CheckedChanged; if (_CheckBox1 != null) { _CheckBox1.CheckedChanged -= _function0; } _CheckBox1 = value; if (_CheckBox1 != null) { _CheckBox1.CheckedChanged += _function0; } } }
         public EManager()
         {
-            KeyDown += FManager_KeyDown;
-            Load += FManager_Load;
+            KeyDown += EManager_KeyDown;
+            Load += EManager_Load;
             InitializeComponent();
         }
         [DebuggerNonUserCode()]
@@ -312,7 +312,7 @@ namespace ExcelMailer
             }
         }
 
-        private void FManager_KeyDown(object sender, KeyEventArgs e)
+        private void EManager_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyValue == (int)Keys.Escape)
             {
@@ -320,7 +320,7 @@ namespace ExcelMailer
             }
         }
 
-        private void FManager_Load(object sender, EventArgs e)
+        private void EManager_Load(object sender, EventArgs e)
         {
             InitListView();
             EnableCmbut();

@@ -739,7 +739,7 @@ namespace ExcelMailer
         }
         private void EsetForm_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == Convert.ToInt32(Keys.Escape))
+            if (e.KeyValue == (int)Keys.Escape)
             {
                 Close();
             }
