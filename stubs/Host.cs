@@ -29,6 +29,8 @@ namespace ExcelStandIn
         // Set while the host opens the cell editor itself: Mono's grid would open one on a second
         // click of the current cell, and that edit would write the cell when a dialog takes the focus.
         bool Editing;
+        // The sheet the grid last drew.
+        Worksheet ShownSheet;
 
         public HostWindow(Application app)
         {
@@ -210,7 +212,8 @@ namespace ExcelStandIn
 
         /// <summary>
         /// Draws the active workbook's sheet tabs and the used part of its active sheet. The grid is
-        /// filled in place, so it keeps its current cell and scroll position.
+        /// filled in place, so a redraw of the same sheet keeps its current cell and scroll position;
+        /// another sheet is drawn from A1.
         /// </summary>
         void ShowSheet()
         {
@@ -230,6 +233,8 @@ namespace ExcelStandIn
                 tab.Click += (x, e) => Try(() => sheet.Select());
                 SheetTabs.Items.Add(tab);
             }
+            if (book.ActiveSheet != ShownSheet) Grid.ColumnCount = 0;
+            ShownSheet = book.ActiveSheet;
             Range used = (Range)book.ActiveSheet.UsedRange;
             int rows = Math.Min(used.R2, 500) + 5, columns = Math.Min(used.C2, 60) + 3;
             Grid.ColumnCount = columns;

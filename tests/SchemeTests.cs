@@ -98,30 +98,33 @@ namespace ExcelMailer.Tests
                 Assert.Equal(new[] { "乙", "甲" }, list.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
                 Assert.Equal(System.DateTime.Today.ToString("yyyy年MM月dd日"), list.Items[0].SubItems[1].Text);
 
+                Raise(list, "OnColumnClick", new ColumnClickEventArgs(1));
                 Select(list, "甲");
                 Host.Click(manager, "Button3");
                 Assert.True(File.Exists(host.Schemes + "甲 - 副本.emr"));
 
                 ListViewItem copy = Select(list, "甲 - 副本");
+                Assert.Equal(3, copy.SubItems.Count);
                 Raise(list, "OnAfterLabelEdit", new LabelEditEventArgs(copy.Index, " "));
                 Raise(list, "OnAfterLabelEdit", new LabelEditEventArgs(copy.Index, "乙"));
                 Assert.True(File.Exists(host.Schemes + "甲 - 副本.emr"));
+                Select(list, "甲");
                 Raise(list, "OnAfterLabelEdit", new LabelEditEventArgs(copy.Index, "丙?"));
                 Assert.False(File.Exists(host.Schemes + "甲 - 副本.emr"));
                 Assert.True(File.Exists(host.Schemes + "丙.emr"));
                 Assert.Equal("丙", copy.Text);
 
                 Raise(list, "OnColumnClick", new ColumnClickEventArgs(0));
-                string[] ascending = list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                string[] descending = list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
                 Raise(list, "OnColumnClick", new ColumnClickEventArgs(0));
-                Assert.Equal(ascending.Reverse(), list.Items.Cast<ListViewItem>().Select(i => i.Text));
-                Assert.Equal(ascending.OrderBy(t => t, System.StringComparer.CurrentCultureIgnoreCase), ascending);
+                Assert.Equal(descending.Reverse(), list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal(descending.OrderByDescending(t => t, System.StringComparer.CurrentCultureIgnoreCase), descending);
 
-                Select(list, "乙");
+                foreach (ListViewItem item in list.Items) item.Selected = item.Index > 0;
                 host.Answer(DialogResult.Yes);
                 Host.Click(manager, "Button4");
-                Assert.False(File.Exists(host.Schemes + "乙.emr"));
-                Assert.Equal(new[] { "丙", "甲" }, list.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
+                Assert.Equal(new[] { descending[2] }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal(new[] { descending[2] + ".emr" }, Directory.GetFiles(host.Schemes).Select(Path.GetFileName));
                 Assert.Equal(new[] { "确定要删除选中的邮件方案？" }, host.Messages);
             }
         }

@@ -419,16 +419,17 @@ namespace ExcelMailer
             }
             System.IO.File.Copy(oldFile, newFile);
             FileInfo FileInfo = Microsoft.VisualBasic.FileIO.FileSystem.GetFileInfo(newFile);
-            ListViewItem = ListView1.Items.Add(schemeName + " - 副本");
+            ListViewItem = new ListViewItem(schemeName + " - 副本");
             ListViewItem.ImageIndex = 0;
             ListViewItem.SubItems.Add(Strings.FormatDateTime(FileInfo.CreationTime, global::Microsoft.VisualBasic.DateFormat.LongDate));
             ListViewItem.SubItems.Add(Strings.FormatDateTime(FileInfo.LastWriteTime, global::Microsoft.VisualBasic.DateFormat.LongDate));
+            ListView1.Items.Add(ListViewItem);
         }
 
         private void ListView1_AfterLabelEdit(object sender, LabelEditEventArgs e)
         {
             string newFile, SearchFile, OldSearchFile;
-            string OldName = ListView1.SelectedItems[0].Text;
+            string OldName = ListView1.Items[e.Item].Text;
             SearchFile = Strings.Trim(BaseCode.FCharClear(e.Label));
             OldSearchFile = BaseCode.GetRegValue("DataDir") + "邮件方案\\" + OldName + ".emr";
             newFile = BaseCode.GetRegValue("DataDir") + "邮件方案\\" + SearchFile + ".emr";
@@ -438,7 +439,7 @@ namespace ExcelMailer
             }
             else
             {
-                ListView1.SelectedItems[0].Text = SearchFile;
+                ListView1.Items[e.Item].Text = SearchFile;
                 Microsoft.VisualBasic.FileIO.FileSystem.RenameFile(OldSearchFile, SearchFile + ".emr");
                 e.CancelEdit = true;
             }
@@ -449,7 +450,7 @@ namespace ExcelMailer
             var dir = BaseCode.GetRegValue("DataDir") + "邮件方案\\";
             if (Interaction.MsgBox("确定要删除选中的邮件方案？", MsgBoxStyle.YesNo, "请确认") == MsgBoxResult.Yes)
             {
-                foreach (ListViewItem _ListViewItem in ListView1.Items)
+                foreach (ListViewItem _ListViewItem in new System.Collections.ArrayList(ListView1.Items))
                 {
                     if (_ListViewItem.Selected)
                     {
